@@ -82,13 +82,12 @@ namespace MP
             {
                 if (nType == 0)
                 {
-                    // This method always writes the column named 选择; it takes no column-name
-                    // parameter.
-                    GridView.SetRowCellValue(arrIndex, "选择", true);
+                    // Writes the tick column named Select, the one the grids' tables carry.
+                    GridView.SetRowCellValue(arrIndex, "Select", true);
                 }
                 else
                 {
-                    GridView.SetRowCellValue(arrIndex, "选择", false);
+                    GridView.SetRowCellValue(arrIndex, "Select", false);
                 }
             }
         }

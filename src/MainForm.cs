@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using MP.Properties;
 
 using TianFeng.Common;
+using Utils = TianFeng.Common.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
@@ -39,6 +40,14 @@ namespace MP
             // Binds the gallery to the skin list; SkinGallery_GalleryItemClick later reads the
             // checked item from it to save the choice.
             SkinHelper.InitSkinGallery(skinGalleryItem, true);
+        }
+
+        /// <summary>
+        /// 窗体标题
+        /// </summary>
+        private void TitleForm(Form form)
+        {
+            form.Text = (string)AppConfig.ApplicationStartup.DefaultCaption;
         }
 
         #region 授权信息

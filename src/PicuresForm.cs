@@ -13,13 +13,18 @@ namespace MP
     using System.Collections.Generic;
     using System.Threading;
     using System.Windows.Forms;
-    using JalveLia.Common;
+    using TianFeng.Common;
 
     /// <summary>
     /// 选择列表项
     /// </summary>
     public partial class PicuresForm : BaseForm
-    {        
+    {
+        public PicuresForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 加载图文信息
         /// </summary>
@@ -39,17 +44,17 @@ namespace MP
             {
                 // Invoke blocks the worker thread until this call finishes on the UI thread, so
                 // the list fetch and the HTML building also run there.
-                base.Invoke(new JalveLia.Common.Utils.ActionCallback(() => this.AccountThread(e)));
+                base.Invoke(new TianFeng.Common.Utils.ActionCallback(() => this.AccountThread(e)));
             }
             else
             {
                 try
                 {
-                    int num = JalveLia.Common.Utils.ObjToInt(e, 0);
+                    int num = TianFeng.Common.Utils.ObjToInt(e, 0);
                     string str2 = "<div class=\"appmsg_edit_preview\">" + ((Environment.NewLine + Environment.NewLine + Environment.NewLine) + "<button class=\"btn btn_primary\" onclick=\"location.href = '{URL}'; return false;\">选择图文</button></div>");
                     int totalPage = 0;
                     // totalPage is filled by the call and then drives the pager buttons.
-                    List<KeyValuePair<string, string>> picList = WeChatPublicClient.GetPicList(JalveLia.Common.Utils.ObjToInt(e, 0), out totalPage);
+                    List<KeyValuePair<string, string>> picList = WeChatPublicClient.GetPicList(TianFeng.Common.Utils.ObjToInt(e, 0), out totalPage);
                     foreach (KeyValuePair<string, string> pair in picList)
                     {
                         // The article title (Value) and image key (Key) are HTML-encoded before

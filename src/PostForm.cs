@@ -1,6 +1,6 @@
 /*
  * Shows the locally saved articles in a grid with a tick column and drives sending them. LoadData
- * reads the MP_File table from the XML file at WeChatPublicClient.xmlPath into a fresh table and
+ * reads the materialvideo entries that EditForm writes from the XML file at WeChatPublicClient.xmlPath into a fresh table and
  * binds it to the grid. Adding, editing and deleting all change that file and then call LoadData
  * again, so the grid always mirrors the file. The post, preview and site-test buttons each start
  * RunPost on a new thread with a different message argument. RunPost runs its whole body back on
@@ -15,7 +15,7 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MP.Common;
-using JalveLia.Common;
+using TianFeng.Common;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -48,6 +48,11 @@ namespace MP
         private DevExpress.XtraEditors.SimpleButton btnClearLocal;
         private DevExpress.XtraEditors.SimpleButton btnEdit;
 
+        public PostForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Makes the grid read-only with multi-select and hides the waiting label before the first
         /// load fills the grid.
@@ -74,12 +79,12 @@ namespace MP
                 DataSet ds = new DataSet();
                 DataTable dt = new DataTable();
 
-                // If the file is missing or unreadable, or has no MP_File table, dt ends up null
+                // If the file is missing or unreadable, or has no materialvideo entry, dt ends up null
                 // and the method returns, leaving the grid cleared and empty.
                 try
                 {
                     ds.ReadXml(WeChatPublicClient.xmlPath);
-                    dt = ds.Tables["MP_File"];
+                    dt = ds.Tables["materialvideo"];
                 }
                 catch 
                 {
@@ -93,11 +98,11 @@ namespace MP
                 }
 
                 // Each file row is copied with a leading false, which fills the tick column,
-                // followed by Id, MpInfo, FileState and AddTime in that order.
+                // followed by the entry's url (the title), content, thumb and sourceurl in that order.
                 DataTable dtMedia = DataTableHelper.CreateTable("wx.mp.group.v0.2.media");
                 foreach (DataRow dr in dt.Rows)
                 {
-                    dtMedia.Rows.Add(false, dr["Id"], dr["MpInfo"], dr["FileState"], dr["AddTime"]);
+                    dtMedia.Rows.Add(false, dr["url"], dr["content"], dr["thumb"], dr["sourceurl"]);
                 }
 
                 // A new DataView over a new table replaces the previous data source, so no rows
@@ -211,7 +216,7 @@ namespace MP
         /// </summary>
         private void RunPost(object obj)
         {
-            JalveLia.Common.Utils.ActionCallback post = delegate
+            TianFeng.Common.Utils.ActionCallback post = delegate
             {
                 string msg = obj.ToString();
                 try
@@ -259,7 +264,7 @@ namespace MP
 
                         if (bFlag)
                         {
-                            period = JalveLia.Common.Utils.StrDateDiffDays(RSAHelper.expireDate, RSAHelper.startDate, 0);
+                            period = TianFeng.Common.Utils.StrDateDiffDays(RSAHelper.expireDate, RSAHelper.startDate, 0);
                             if (period >= 0)
                             {
                                 MessageDxUtil.ShowWarning("该软件使用权限还剩：" + period + "天，请尽快联系作者！联系QQ：12345678");
@@ -404,8 +409,8 @@ namespace MP
                     {
                         continue;
                     }
-                    JalveLia.Common.XmlHelper xh = new JalveLia.Common.XmlHelper(WeChatPublicClient.xmlPath);
-                    xh.Delete("//MP_File[Id='" + id + "']", "");
+                    TianFeng.Common.XmlHelper xh = new TianFeng.Common.XmlHelper(WeChatPublicClient.xmlPath);
+                    xh.Delete("//materialvideo[url='" + id + "']", "");
                     xh.Save();
                 }
                 catch (Exception ew) { MessageDxUtil.ShowWarning(ew.Message + ew.StackTrace); }

@@ -35,6 +35,11 @@ namespace MP
         private DevExpress.XtraEditors.LabelControl label1;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
 
+        public PresetForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Builds the saved text as the first block, a newline, the separator text, a newline, then
         /// the second block, and serializes it as one string. Setting DialogResult to OK closes the

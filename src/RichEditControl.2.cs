@@ -12,9 +12,7 @@ namespace MP
 {
     using DevExpress.Utils.Menu;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Helpers.Docking;
     using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraBars.Ribbon.Gallery;
     using DevExpress.XtraEditors.Container;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraRichEdit;
@@ -92,7 +90,7 @@ namespace MP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeContainer(object e, bool o)
         {
-            ((ContainerControl) e).Dispose(o);
+            ((RichEditControl) e).Dispose(o);
         }
 
         /// <summary>

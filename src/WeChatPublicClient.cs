@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using TianFeng.Common;
+using Utils = TianFeng.Common.Utils;
 using System.Text.RegularExpressions;
 using System.Data;
 using System.Windows.Forms;
@@ -70,7 +71,7 @@ namespace MP
             userName = "";
             returnUrl = "";
             veryCode = null;
-            xmlPath = Environment.CurrentDirectory + "";
+            xmlPath = Path.Combine(Environment.CurrentDirectory, "wechat.xml");
         }
 
         /// <summary>
@@ -187,14 +188,15 @@ namespace MP
         public static DataTable Search(string keyword, int type, int currentPage)
         {
             string html;
-            // Page 0 becomes 1, and the page number is sent as begin exactly as given. Type 1
+            // Page 0 becomes 1, and page p is sent as begin (p-1)*5. Type 1
             // takes a three-request route that computes a sign; any other type reads names and ids
             // straight from the first reply.
             int pageIndex = currentPage;
             if (pageIndex == 0)
                 pageIndex = 1;
+            int begin = (pageIndex - 1) * 5;
 
-            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", keyword, "&begin=", pageIndex, "&count=5" });
+            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", keyword, "&begin=", begin, "&count=5" });
             // With type 1 the first request always asks for begin=0, only to read totalRecords,
             // which becomes the key for the two later requests.
             if (type == 1)
@@ -211,7 +213,7 @@ namespace MP
                 if (keyMatches.Count > 0)
                 {
                     searchKey = keyMatches[0].Groups[1].ToString().Replace(",", "");
-                    url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_key&key=", searchKey, "&begin=", pageIndex, "&count=5&random=", Utils.GetTimeLikeJS() });
+                    url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_key&key=", searchKey, "&begin=", begin, "&count=5&random=", Utils.GetTimeLikeJS() });
                 }
                 // These requests carry no cookies. Unescaping quotes and slashes turns the
                 // JSON-escaped page back into HTML that the browser control can load and run.
@@ -232,7 +234,7 @@ namespace MP
                 // The same key, together with the computed sign, fetches the result list. There
                 // nickname and fakeid appear as unquoted script properties, which is why these
                 // patterns differ from the ones in the other branch.
-                url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_list&key=", searchKey, "&sign=", scriptResult, "&begin=", pageIndex, "&count=5&random=", Utils.GetTimeLikeJS() });
+                url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_list&key=", searchKey, "&sign=", scriptResult, "&begin=", begin, "&count=5&random=", Utils.GetTimeLikeJS() });
                 html = Utils.GetHtml(url, null, null);
                 nameMatches = Regex.Matches(html, @"nickname:""(.*?)"",");
                 idMatches = Regex.Matches(html, @"fakeid:""(.*?)"",");
@@ -430,14 +432,14 @@ namespace MP
             totalCout = 0;
 
             // Pages hold 5 images. Page 0 or less counts as page 1 and starts at begin 0; each
-            // later page starts at its page number times 5.
+            // later page p starts at (p-1) times 5.
             int pageIndex = currentPage;
             if (pageIndex <= 0)
                 pageIndex = 1;
             int begin = 0;
             if (pageIndex > 1)
             {
-                begin = pageIndex * 5;
+                begin = (pageIndex - 1) * 5;
             }
             string url="http://mp.weixin.qq.com/cgi-bin/filepage?type=2&begin="
                 +begin+"&count=5&t=media/img_list&action=list_img&f=json&token="
@@ -446,7 +448,7 @@ namespace MP
             string html = Utils.GetHtml(url, cookie, null);
             //获取json字符串
             Match match = Regex.Match(html, @"\{\""file_list[\s\S]+(?=\}\)\))");
-            string jsonStr = match.Groups[1].Value.ToString() + "}";
+            string jsonStr = match.Value.ToString() + "}";
 
             JSONObject jsonObj = JSONConvert.DeserializeObject(jsonStr);
             // Returns null when the extracted text does not parse, and totalCout stays 0.
@@ -672,7 +674,7 @@ namespace MP
         {
             totalCout = 0;
             // Reads follower messages in pages of 20, filtered by day and keyword. The first page
-            // starts at offset 0 and each later page at its page number times 20; totalCout comes
+            // starts at offset 0 and each later page p at (p-1) times 20; totalCout comes
             // from total_count.
             int pageIndex = currentPage;
             if (pageIndex <= 0)
@@ -680,7 +682,7 @@ namespace MP
             int begin = 0;
             if (pageIndex > 1)
             {
-                begin = pageIndex * 20;
+                begin = (pageIndex - 1) * 20;
             }
             string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/message?t=message/list&keyword=", keyword, "&frommsgid=&newmessage=0&offset=",
                 begin, "&count=20&day=", day, "&token=", token, "&lang=zh_CN" });
@@ -688,11 +690,11 @@ namespace MP
 
             totalCout = Utils.ObjToInt(Regex.Match(html, @"total_count\s*:\s*(\d+)").Groups[1], 0);
 
-            // The message data sits in script inside falseCallback. The matched text is prefixed
-            // with "{" and parsed; if parsing fails, the text is shown in a tip and null is
-            // returned.
-            Match match = Regex.Match(html, @"falseCallback\(function\(\){return(.)*});}catch");
-            string s = "{" + match.Value.ToString();
+            // The message data sits in script inside falseCallback. The object's text after
+            // "return{" is captured, prefixed with "{" and parsed; if parsing fails, the text is
+            // shown in a tip and null is returned.
+            Match match = Regex.Match(html, @"falseCallback\(function\(\){return\{(.*)}\);}catch");
+            string s = "{" + match.Groups[1].Value;
 
             JSONObject jsonObj = (JSONObject)JSONConvert.DeserializeObject(s);
             if (jsonObj == null)

@@ -1,0 +1,9 @@
+/*
+ * Common base of the program's dialogs.
+ */
+namespace MP
+{
+    public class BaseForm : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}
