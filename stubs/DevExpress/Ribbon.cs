@@ -87,6 +87,7 @@ namespace DevExpress.XtraBars.Ribbon
             Bind(button, large);
             Action fill = () =>
             {
+                if (button.Owner != null) button.DropDown.Font = button.Owner.Font;
                 button.DropDownItems.Clear();
                 foreach (var group in Gallery.Groups)
                 {
@@ -181,6 +182,7 @@ namespace DevExpress.XtraBars.Ribbon
         void OnStyleChanged(object sender, EventArgs e)
         {
             foreach (TabPage page in tabs.TabPages) page.BackColor = UserLookAndFeel.Default.SkinBackColor;
+            tabs.Invalidate(true);
         }
 
         void Build()
@@ -189,17 +191,19 @@ namespace DevExpress.XtraBars.Ribbon
             tabs.TabPages.Clear();
             foreach (var page in Pages)
             {
-                var tab = new TabPage(page.Text ?? "") { BackColor = UserLookAndFeel.Default.SkinBackColor };
+                var tab = new TabPage(page.Text ?? "");
                 var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
-                foreach (var group in page.Groups) flow.Controls.Add(CreateGroup(group));
+                foreach (var group in page.Groups) flow.Controls.Add(CreateGroup(group, Math.Max(60, Height - 52)));
                 tab.Controls.Add(flow);
+                tab.BackColor = UserLookAndFeel.Default.SkinBackColor;
                 tabs.TabPages.Add(tab);
             }
         }
 
-        static Control CreateGroup(RibbonPageGroup group)
+        Control CreateGroup(RibbonPageGroup group, int height)
         {
-            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, BackColor = Color.Transparent, AutoSize = false };
+            var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = false, Font = Font,
+                Renderer = new GroupRenderer() };
             foreach (var link in group.ItemLinks)
             {
                 var item = link.Item;
@@ -209,13 +213,24 @@ namespace DevExpress.XtraBars.Ribbon
                 strip.Items.Add(stripItem);
             }
             var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 18, TextAlign = ContentAlignment.MiddleCenter };
-            var panel = new Panel { Height = 90, Margin = new Padding(2), BorderStyle = BorderStyle.FixedSingle };
+            var panel = new Panel { Height = height, Margin = new Padding(2), BorderStyle = BorderStyle.FixedSingle };
             panel.Controls.Add(strip);
             panel.Controls.Add(caption);
             int width = strip.Items.Cast<ToolStripItem>().Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) + 12;
             panel.Width = Math.Max(width, TextRenderer.MeasureText(group.Text ?? "", caption.Font).Width + 12);
             return panel;
         }
+    }
+
+    // Paints a group's strip flat in the back colour of the group.
+    class GroupRenderer : ToolStripSystemRenderer
+    {
+        protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+        {
+            using (var brush = new SolidBrush((e.ToolStrip.Parent ?? e.ToolStrip).BackColor)) e.Graphics.FillRectangle(brush, e.AffectedBounds);
+        }
+
+        protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e) { }
     }
 
     public partial class RibbonForm : XtraForm

@@ -154,6 +154,7 @@ namespace DevExpress.XtraBars
         {
             var button = new ToolStripDropDownButton();
             Bind(button, large);
+            button.DropDownOpening += (s, e) => { if (button.Owner != null) button.DropDown.Font = button.Owner.Font; };
             foreach (var link in LinksPersistInfo)
             {
                 if (link.Item == null) continue;
@@ -304,7 +305,7 @@ namespace DevExpress.XtraBars
                 // One strip per dock row; bars of one row sit side by side in it.
                 foreach (var row in Bars.Where(b => b.DockStyle == edge && edge != BarDockStyle.None).GroupBy(b => b.DockRow).OrderBy(g => g.Key))
                 {
-                    var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+                    var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Font = form.Font };
                     if (vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                     foreach (var bar in row.OrderBy(b => b.DockCol)) bar.AddLinks(strip);
                     strips.Add(strip);

@@ -180,8 +180,9 @@ namespace DevExpress.XtraEditors
             var caption = new Rectangle(1, 1, Width - 2, CaptionHeight);
             e.Graphics.FillRectangle(SystemBrushes.ControlLight, caption);
             e.Graphics.DrawLine(SystemPens.ControlDark, 0, CaptionHeight + 1, Width, CaptionHeight + 1);
-            TextRenderer.DrawText(e.Graphics, Text, new Font(Font, FontStyle.Bold), new Rectangle(6, 1, Width - 8, CaptionHeight), ForeColor,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            using (var bold = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, Text, bold, new Rectangle(6, 1, Width - 8, CaptionHeight), ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
     }
 
