@@ -188,7 +188,7 @@ namespace MP
         public static DataTable Search(string keyword, int type, int currentPage)
         {
             string html;
-            // Page 0 becomes 1, and page p is sent as begin (p-1)*5. Type 1
+            // Page 0 becomes 1, and page p is sent as begin (p-1)*5 with the session's token. Type 1
             // takes a three-request route that computes a sign; any other type reads names and ids
             // straight from the first reply.
             int pageIndex = currentPage;
@@ -196,7 +196,7 @@ namespace MP
                 pageIndex = 1;
             int begin = (pageIndex - 1) * 5;
 
-            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", keyword, "&begin=", begin, "&count=5" });
+            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", keyword, "&begin=", begin, "&count=5&token=", token });
             // With type 1 the first request always asks for begin=0, only to read totalRecords,
             // which becomes the key for the two later requests.
             if (type == 1)
@@ -734,15 +734,15 @@ namespace MP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ConvertIntDateTime(string timeStamp)
         {
-            // Starts from 1970-01-01 converted to local time with the current time zone, so the
-            // result is in local time.
-            DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            // Starts from 1970-01-01 UTC; the sum is converted to local time at its own date, so
+            // daylight saving time of that date applies.
+            DateTime dtStart = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             // Appending four zeros multiplies the value by 10,000, giving TimeSpan ticks of 100 ns
             // when the input counts milliseconds; "1500" becomes 15,000,000 ticks, or 1.5 seconds.
             // A non-numeric string throws FormatException.
             long lTime = long.Parse(timeStamp + "0000");
             TimeSpan toNow = new TimeSpan(lTime);
-            DateTime targetDt = dtStart.Add(toNow);
+            DateTime targetDt = dtStart.Add(toNow).ToLocalTime();
             return targetDt;
         }
 
