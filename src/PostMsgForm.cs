@@ -180,7 +180,7 @@ namespace MP
             this.Controls.Add(this.panelTop);
             this.Name = "PostMsgForm";
             this.ShowIcon = false;
-            this.Text = "群发文本";
+            this.Text = "版权及合作";
             this.ResumeLayout(false);
         }
     }

@@ -48,7 +48,7 @@ namespace MP
                 currentPage = page;
                 lblPage.Text = "第" + page + "页";
                 btnPrev.Enabled = page > 1;
-                btnNext.Enabled = gridView.RowCount > 0;
+                btnNext.Enabled = gridView.RowCount >= 5;
             }
             catch (Exception ex)
             {
