@@ -243,7 +243,7 @@ namespace MP
         /// Builds an XPath string literal for any text. For O'Brien it returns "O'Brien" in double
         /// quotes. For a'b"c, which holds both quote kinds, it returns concat('a',"'",'b"c').
         /// </summary>
-        private static string XPathLiteral(string value)
+        internal static string XPathLiteral(string value)
         {
             if (value == null) return "''";
             if (value.IndexOf('\'') < 0) return "'" + value + "'";
@@ -338,12 +338,12 @@ namespace MP
                 }
                 TianFeng.Common.XmlHelper xmlHelper2 = new XmlHelper(WeChatPublicClient.xmlPath);
                 // The new node's url child holds the edited title. The three InsertElement calls
-                // find that node again by the same title, so the title must not change between
-                // these calls.
+                // find that node again as the last one with that title (an older entry may carry
+                // the same title), so the title must not change between these calls.
                 xmlHelper2.InsertNode("element", "materialvideo", "url", title);
-                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "]", "content", content);
-                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "]", "thumb", description);
-                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "]", "sourceurl", url);
+                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "content", content);
+                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "thumb", description);
+                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "sourceurl", url);
                 xmlHelper2.Save();
 
                 // For a form shown with ShowDialog, setting this closes it and reports OK to the
