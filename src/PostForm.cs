@@ -410,7 +410,7 @@ namespace MP
                         continue;
                     }
                     TianFeng.Common.XmlHelper xh = new TianFeng.Common.XmlHelper(WeChatPublicClient.xmlPath);
-                    xh.Delete("//materialvideo[url='" + id + "']", "");
+                    xh.Delete("//materialvideo[url=" + EditForm.XPathLiteral(id) + "]", "");
                     xh.Save();
                 }
                 catch (Exception ew) { MessageDxUtil.ShowWarning(ew.Message + ew.StackTrace); }
