@@ -37,7 +37,8 @@ namespace TianFeng.HtmlEditor
             txtHtml.Dock = DockStyle.Fill;
             txtHtml.TextChanged += (s, e) => lblStatus.Text = "字数：" + BodyInnerText.Length;
             tsbInsertImage = new ToolStripButton("插入图片");
-            toolStrip = new ToolStrip(tsbInsertImage);
+            toolStrip = new ToolStrip();
+            toolStrip.Items.Add(tsbInsertImage); // Mono's ToolStrip(items) constructor leaves items unowned: never shown
             lblStatus = new Label();
             lblStatus.Dock = DockStyle.Bottom;
             lblStatus.Height = 18;
