@@ -29,7 +29,6 @@ namespace DevExpress.XtraGrid
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             RowHeadersWidth = 24;
             BackgroundColor = SystemColors.Window;
         }
@@ -82,11 +81,10 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 
-        // With columns filling the grid, widths act as proportions, as in an auto-width grid view.
         public int Width
         {
             get => column.Width;
-            set { column.FillWeight = Math.Max(1, value); column.MinimumWidth = Math.Min(value, 20); }
+            set => column.Width = value;
         }
 
         internal static GridColumn Of(DataGridViewColumn column) =>
