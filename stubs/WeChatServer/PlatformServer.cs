@@ -326,6 +326,10 @@ namespace WeChatServer
 
         Answer FilePage(Request r)
         {
+            // GetPicUrlById sends token twice; the first one counts.
+            string[] tokens = r.Query.GetValues("token");
+            if (tokens != null && tokens.Length > 1)
+                r.Query["token"] = tokens[0];
             if (Auth(r) == null)
                 return LoggedOut();
             int begin = Math.Max(0, Int(r.Get("begin"), 0));
