@@ -65,7 +65,7 @@ namespace MP
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "选择图文信息";
-            this.Load += new System.EventHandler(this.PicuresForm_Load);
+            this.Shown += new System.EventHandler(this.PicuresForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PanelBtn)).EndInit();
             this.ResumeLayout(false);
         }

@@ -1,9 +1,9 @@
 /*
  * Builds an HTML preview list of one page of stored picture articles and shows it in the embedded
  * browser, with pager buttons in the bottom panel. Loading starts on a new thread from the form's
- * Load event and from each pager click, but every load is marshalled back onto the UI thread
- * before any work is done. Each load rebuilds both the browser content and the pager buttons for
- * the requested page.
+ * Shown event (during Load, Mono's InvokeRequired still answers false on other threads) and
+ * from each pager click, but every load is marshalled back onto the UI thread before any work is
+ * done. Each load rebuilds both the browser content and the pager buttons for the requested page.
  */
 namespace MP
 {
@@ -57,7 +57,7 @@ namespace MP
                     List<KeyValuePair<string, string>> picList = WeChatPublicClient.GetPicList(TianFeng.Common.Utils.ObjToInt(e, 0), out totalPage);
                     foreach (KeyValuePair<string, string> pair in picList)
                     {
-                        // The article title (Value) and image key (Key) are HTML-encoded before
+                        // The picture's address (Value) and id (Key) are HTML-encoded before
                         // being spliced into the markup, so quotes or angle brackets in them
                         // cannot break the surrounding tags or attribute.
                         string[] textArray1 = new string[] { 
