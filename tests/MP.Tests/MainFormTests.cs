@@ -114,5 +114,25 @@ namespace MP.Tests
             Assert.StartsWith("发现新版本：2.0.2.100，是否下载？", Ui.Messages[0]);
             Assert.Equal(new[] { "当前已是最新版本：2.0.1.703" }, Ui.Messages.Skip(1));
         }
+
+        [Fact]
+        public void DashboardAndSuggestionButtonsOpenTheirDialogs()
+        {
+            Platform.Login();
+            var shown = new System.Collections.Generic.List<string>();
+            Ui.Run(() =>
+            {
+                var main = new MainForm();
+                Ui.Field<BarButtonItem>(main, "btnView").PerformClick();
+                Ui.Field<BarButtonItem>(main, "btnHelp").PerformClick();
+                main.Dispose();
+            }, form =>
+            {
+                shown.Add(form is ViewForm view ? view.Url : Ui.Field<LabelControl>(form, "lblHelp").Text);
+                return DialogResult.OK;
+            });
+            Assert.Equal("https://mp.weixin.qq.com/cgi-bin/home?t=home/index&token=" + WeChatPublicClient.token, shown[0]);
+            Assert.Contains("QQ：12345678", shown[1]);
+        }
     }
 }
