@@ -22,7 +22,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public GalleryItem() { }
         public string Caption { get; set; }
-        public string Description { get; set; }
         public Image Image { get; set; }
         public bool Checked { get; set; }
         public object Tag { get; set; }
@@ -96,7 +95,7 @@ namespace DevExpress.XtraBars.Ribbon
                     foreach (var item in group.Items)
                     {
                         var galleryItem = item;
-                        var menu = new ToolStripMenuItem(item.Caption, item.Image) { Checked = item.Checked, ToolTipText = item.Description };
+                        var menu = new ToolStripMenuItem(item.Caption, item.Image) { Checked = item.Checked };
                         menu.Click += (s, e) => { if (Enabled) ClickGalleryItem(galleryItem); };
                         button.DropDownItems.Add(menu);
                     }
