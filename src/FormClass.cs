@@ -29,13 +29,14 @@ namespace MP
         /// <returns>当前行</returns>
         public int XGridViewMouseDown(GridView XGridView, MouseEventArgs e, int nType, string strFileName = "选择")
         {
-            var CurRow = 0;
+            var CurRow = -1;
             GridHitInfo gInfo = XGridView.CalcHitInfo(e.Location);
             if (gInfo.InRow)
             {
                 CurRow = gInfo.RowHandle;
             }
-            // Only a non-negative row handle and the left button lead to a toggle.
+            // Only a click on a row (a non-negative row handle) with the left button leads to a
+            // toggle; elsewhere -1 is returned.
             if (CurRow >= 0 && e.Button == MouseButtons.Left)
             {
                 SetCurRowCheck(XGridView, CurRow, nType, strFileName);

@@ -43,7 +43,7 @@ namespace MP.Tests
             return Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, "Id").ToString()).ToArray();
         }
 
-        /// <summary>A click (or double-click) on a row of PostForm's grid.</summary>
+        /// <summary>A click (or double-click) on a row of PostForm's grid; row -1 is the column header.</summary>
         static void ClickRow(PostForm form, int row, bool twice = false)
         {
             var grid = Ui.Field<GridControl>(form, "gridControl");
@@ -184,6 +184,7 @@ namespace MP.Tests
                 var post = OpenPostForm();
                 ClickRow(post, 0);
                 ClickRow(post, 2);
+                ClickRow(post, -1);
                 Ui.Call(post, "btnClearLocal_Click", null, null);
                 Assert.Equal(new[] { "B" }, Titles(post));
                 Ui.Call(post, "btnSelectAll_Click", null, null);
