@@ -119,24 +119,34 @@ namespace MP
         /// <summary>
         /// Runs on the UI thread through Invoke. DoEvents lets the progress label show before the
         /// blocking upload starts. An empty id from UploadPic means nothing is inserted. Otherwise
-        /// the id is resolved to a URL and an img tag is written at the cursor.
+        /// the id is resolved to a URL and an img tag is written at the cursor. A failed upload is
+        /// shown as a warning, and the progress label is hidden on every exit.
         /// </summary>
         void ThreadInsertImage(object obj)
         {
             StateInitializer args = (StateInitializer)obj;
             TianFeng.Common.Utils.ActionCallback dl = delegate()
             {
-                lblProgress.Visible = true;
-                Application.DoEvents();
-
-                string sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
-                if (sPicId != "")
+                try
                 {
-                    string picUrl = WeChatPublicClient.GetPicUrlById(sPicId);
-                    htmlEdit.InsertText("<img src=\"" + picUrl + "\" />");
-                }
+                    lblProgress.Visible = true;
+                    Application.DoEvents();
 
-                lblProgress.Visible = false;
+                    string sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
+                    if (sPicId != "")
+                    {
+                        string picUrl = WeChatPublicClient.GetPicUrlById(sPicId);
+                        htmlEdit.InsertText("<img src=\"" + picUrl + "\" />");
+                    }
+                }
+                catch (Exception iex)
+                {
+                    MP.Common.MessageDxUtil.ShowWarning("微信服务器繁忙，请稍后再试，错误提示：" + iex.Message);
+                }
+                finally
+                {
+                    lblProgress.Visible = false;
+                }
             };
             this.Invoke(dl);
         }
@@ -163,14 +173,24 @@ namespace MP
         /// <summary>
         /// Only a non-empty id changes the form. With flagA set, as the button handler always sets
         /// it, the user gets a success tip and the body-picture checkbox is cleared. The id then
-        /// goes into the cover box, where SaveContent expects it.
+        /// goes into the cover box, where SaveContent expects it. A failed upload is shown as a
+        /// warning and changes nothing.
         /// </summary>
         void ThreadUploadCover(object obj)
         {
             StateInitializer args = (StateInitializer)obj;
             TianFeng.Common.Utils.ActionCallback dl = delegate()
             {
-                string sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
+                string sPicId;
+                try
+                {
+                    sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
+                }
+                catch (Exception iex)
+                {
+                    MP.Common.MessageDxUtil.ShowWarning("微信服务器繁忙，请稍后再试，错误提示：" + iex.Message);
+                    return;
+                }
                 if (sPicId == "")
                     return;
 

@@ -111,7 +111,7 @@ namespace MP
         /// <summary>
         /// Runs on the worker thread started by the insert-image handlers, but all of its work is
         /// passed to Invoke, so the upload itself runs on the UI thread and blocks it until it
-        /// finishes.
+        /// finishes. A failed upload is shown as a warning.
         /// </summary>
         void UploadPicture(object state)
         {
@@ -120,31 +120,40 @@ namespace MP
             TianFeng.Common.Utils.ActionCallback callback = new TianFeng.Common.Utils.ActionCallback(
                 delegate ()
                 {
-                    this.label1.Visible = true;
-                    // Pumps pending messages so the busy label paints before the blocking upload
-                    // call.
-                    Application.DoEvents();
-
-                    string mediaId = WeChatPublicClient.UploadPic((string)obj1.secondText, obj1.counter, obj1.flagA, "");
-
-                    // An empty media id means nothing is inserted, but the label is still hidden
-                    // afterwards.
-                    if (mediaId != "")
+                    try
                     {
-                        string url = (string)WeChatPublicClient.GetPicUrlById(mediaId);
+                        this.label1.Visible = true;
+                        // Pumps pending messages so the busy label paints before the blocking upload
+                        // call.
+                        Application.DoEvents();
 
-                        string msg = StringTable.Get(29800) + url + StringTable.Get(29824);
+                        string mediaId = WeChatPublicClient.UploadPic((string)obj1.secondText, obj1.counter, obj1.flagA, "");
 
-                        // The marker set by InsertImageIntoEditor1 selects the first editor; any
-                        // other value, including the one set by InsertImageIntoEditor2, goes to
-                        // the second editor.
-                        if ((string)obj1.thirdText == StringTable.Get(440))
-                            this.HtmlEditor1.InsertText(msg);
-                        else
-                            this.HtmlEditor2.InsertText(msg);
+                        // An empty media id means nothing is inserted, but the label is still hidden
+                        // afterwards.
+                        if (mediaId != "")
+                        {
+                            string url = (string)WeChatPublicClient.GetPicUrlById(mediaId);
+
+                            string msg = StringTable.Get(29800) + url + StringTable.Get(29824);
+
+                            // The marker set by InsertImageIntoEditor1 selects the first editor; any
+                            // other value, including the one set by InsertImageIntoEditor2, goes to
+                            // the second editor.
+                            if ((string)obj1.thirdText == StringTable.Get(440))
+                                this.HtmlEditor1.InsertText(msg);
+                            else
+                                this.HtmlEditor2.InsertText(msg);
+                        }
                     }
-
-                    this.label1.Visible = false;
+                    catch (Exception ex)
+                    {
+                        MessageDxUtil.ShowWarning("微信服务器繁忙，请稍后再试，错误提示：" + ex.Message);
+                    }
+                    finally
+                    {
+                        this.label1.Visible = false;
+                    }
                 });
 
             this.Invoke(callback);

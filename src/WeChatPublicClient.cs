@@ -403,21 +403,24 @@ namespace MP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPicUrlById(string picId)
         {
-            // Lists up to 12 images from offset 0 and returns the cdn_url of the first entry, with
-            // its escape backslashes removed.
+            // Lists up to 12 images from offset 0 and returns the cdn_url of the entry whose
+            // file_id is picId, with its escape backslashes removed.
             string url1 = string.Concat(new object[] { "http://mp.weixin.qq.com/cgi-bin/filepage?type=2&begin=0&count=12&token=", token, "&t=media/img_list&token=", token, "&action=list_img&lang=zh_CN&f=json&random=", Utils.GetTimeLikeJS(), "&ajax=1" });
 
             string retHtml = Utils.GetHtml(url1, cookie, null);
 
             Match match = Regex.Match(retHtml, @"""file_list"":\[[\s\S]*?\]");
             // The matched "file_list":[...] fragment is wrapped in braces to make a standalone
-            // JSON object. An empty list makes fileList[0] throw.
+            // JSON object. A list without picId makes fileList[index] throw.
             string jsonStr = "{" + match.Value.ToString() + "}";
 
             JSONObject ss = (JSONObject)JSONConvert.DeserializeObject(jsonStr);
             JSONArray fileList = (JSONArray)ss["file_list"];
+            int index = 0;
+            while (((JSONObject)fileList[index])["file_id"].ToString() != picId)
+                index++;
 
-            return ((JSONObject)fileList[0])["cdn_url"].ToString().Replace("\\", "");
+            return ((JSONObject)fileList[index])["cdn_url"].ToString().Replace("\\", "");
         }
 
         /// <summary>

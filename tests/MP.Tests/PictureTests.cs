@@ -81,6 +81,15 @@ namespace MP.Tests
             }
         }
 
+        /// <summary>Runs body with the platform out of reach, as when it is offline.</summary>
+        static void Offline(Action body)
+        {
+            string server = Environment.GetEnvironmentVariable("MP_SERVER");
+            Environment.SetEnvironmentVariable("MP_SERVER", "http://127.0.0.1:1");
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("MP_SERVER", server); }
+        }
+
         static Picture Newest => Platform.Server.Pictures.OrderByDescending(p => p.Id).First();
 
         static EditForm OpenEditor(string body)
@@ -103,9 +112,17 @@ namespace MP.Tests
 
                 Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicUrl").Text);
                 Assert.False(Ui.Field<CheckEdit>(form, "chkUseRemotePic").Checked);
+
+                Offline(() =>
+                {
+                    Ui.Call(form, "btnUploadCover_Click", null, null);
+                    Pump(() => Ui.Messages.Count > 1);
+                });
+                Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicUrl").Text);
                 form.Dispose();
             }, Choose(path));
-            Assert.Equal(new[] { "封面图上传成功！" }, Ui.Messages);
+            Assert.Equal("封面图上传成功！", Ui.Messages[0]);
+            Assert.StartsWith("微信服务器繁忙，请稍后再试，错误提示：", Ui.Messages[1]);
             Assert.Equal(File.ReadAllBytes(path), Newest.Bytes);
             Assert.Equal(Path.GetFileName(path), Newest.Name);
         }
@@ -126,6 +143,15 @@ namespace MP.Tests
                 string url = Platform.Server.BaseUrl + "/mmbiz/" + Newest.Id;
                 Assert.Equal("<p>a<img src=\"" + url + "\" />b</p>", box.Text);
                 Assert.Equal(File.ReadAllBytes(path), new System.Net.WebClient().DownloadData(url));
+
+                Offline(() =>
+                {
+                    Ui.Field<HtmlEditor>(form, "htmlEdit").tsbInsertImage.PerformClick();
+                    Pump(() => Ui.Messages.Count > 0);
+                });
+                Assert.StartsWith("微信服务器繁忙，请稍后再试，错误提示：", Ui.Messages.Single());
+                Assert.Equal("<p>a<img src=\"" + url + "\" />b</p>", box.Text);
+                Assert.False(Ui.Field<LabelControl>(form, "lblProgress").Visible);
                 form.Dispose();
             }, Choose(path));
         }
@@ -144,6 +170,13 @@ namespace MP.Tests
                 editor.tsbInsertImage.PerformClick();
                 Pump(() => editor.BodyHtml != "");
                 Assert.Equal(Platform.Server.BaseUrl + "/mmbiz/" + Newest.Id, editor.BodyHtml);
+                Offline(() =>
+                {
+                    editor.tsbInsertImage.PerformClick();
+                    Pump(() => Ui.Messages.Count > 0);
+                });
+                Assert.Equal(Platform.Server.BaseUrl + "/mmbiz/" + Newest.Id, editor.BodyHtml);
+                Assert.False(Ui.Field<LabelControl>(form, "label1").Visible);
 
                 Ui.Call(form, "simpleButton2_Click", null, null);
                 Assert.IsType<PicuresForm>(library);
@@ -158,7 +191,7 @@ namespace MP.Tests
                 return DialogResult.Cancel;
             });
             Assert.Equal(File.ReadAllBytes(path), Newest.Bytes);
-            Assert.Empty(Ui.Messages);
+            Assert.StartsWith("微信服务器繁忙，请稍后再试，错误提示：", Ui.Messages.Single());
         }
 
         [Fact]
@@ -200,6 +233,7 @@ namespace MP.Tests
             var page = WeChatPublicClient.GetPicList(2, out total);
             Assert.Equal(ids.Skip(5).Take(5), page.Select(p => p.Key));
             Assert.Equal(Platform.Server.BaseUrl + "/mmbiz/" + ids[5], page[0].Value);
+            Assert.Equal(Platform.Server.BaseUrl + "/mmbiz/" + ids[3], WeChatPublicClient.GetPicUrlById(ids[3]));
             Assert.Equal(ids.Count, total);
             Assert.Equal(ids.Take(5), WeChatPublicClient.GetPicList(0, out total).Select(p => p.Key));
 
