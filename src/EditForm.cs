@@ -236,13 +236,12 @@ namespace MP
                 {
                     string header = imgs[0];
                     string footer = imgs[1];
-                    // Without RegexOptions.Singleline the dot does not cross newlines. Each
-                    // pattern removes, greedily, from the first opening tag to the last closing
-                    // tag on the same line.
-                    header = Regex.Replace(header, "<style(.*)style>", "", RegexOptions.IgnoreCase);
-                    header = Regex.Replace(header, "<script(.*)script>", "", RegexOptions.IgnoreCase);
-                    footer = Regex.Replace(footer, "<style(.*)style>", "", RegexOptions.IgnoreCase);
-                    footer = Regex.Replace(footer, "<script(.*)script>", "", RegexOptions.IgnoreCase);
+                    // Each pattern removes every style or script block, from its opening tag to
+                    // its own closing tag, across line breaks too.
+                    header = Regex.Replace(header, "<style(.*?)style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    header = Regex.Replace(header, "<script(.*?)script>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    footer = Regex.Replace(footer, "<style(.*?)style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                    footer = Regex.Replace(footer, "<script(.*?)script>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                     string body = htmlEdit.BodyHtml.Trim();
                     htmlEdit.BodyInnerHTML = header + body + footer;
                 }
@@ -286,8 +285,8 @@ namespace MP
                 string title = txtTitle.Text.Trim();
 
                 string content = htmlEdit.BodyHtml;
-                content = Regex.Replace(content, "<style(.*)style>", "", RegexOptions.IgnoreCase);
-                content = Regex.Replace(content, "<script(.*)script>", "", RegexOptions.IgnoreCase);
+                content = Regex.Replace(content, "<style(.*?)style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                content = Regex.Replace(content, "<script(.*?)script>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 // Closing paragraph tags become line breaks. Opening p tags are left in place.
                 content = Regex.Replace(content, "</p>", "<br/>", RegexOptions.IgnoreCase);
 

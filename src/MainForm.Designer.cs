@@ -76,7 +76,7 @@ namespace MP {
             this.btnHelp,
             this.btnPostMsg});
             this.ribbonControl.Location = new System.Drawing.Point(0, 0);
-            this.ribbonControl.MaxItemId = 10;
+            this.ribbonControl.MaxItemId = 18;
             this.ribbonControl.MdiMergeStyle = DevExpress.XtraBars.Ribbon.RibbonMdiMergeStyle.Always;
             this.ribbonControl.Name = "ribbonControl";
             this.ribbonControl.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
@@ -175,7 +175,7 @@ namespace MP {
             // 
             this.btnHelp.Caption = "功能建议";
             this.btnHelp.Glyph = ((System.Drawing.Image)(resources.GetObject("YcDFVaNCqL.Glyph")));
-            this.btnHelp.Id = 8;
+            this.btnHelp.Id = 17;
             this.btnHelp.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("YcDFVaNCqL.LargeGlyph")));
             this.btnHelp.Name = "FraHelpWx";
             this.btnHelp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Help_ItemClick);

@@ -298,7 +298,7 @@ namespace MP
                     string ret = WeChatPublicClient.Post(dtSel, msg);
 
                     MessageDxUtil.ShowTips(ret);
-                    if (ret.IndexOf("群发成功,消息ID:") > 0)
+                    if (ret.IndexOf("群发成功,消息ID:") >= 0)
                     {
                         ViewForm fm = new ViewForm();
                         fm.Url = "https://mp.weixin.qq.com/cgi-bin/message?lang=zh_CN&token=" + WeChatPublicClient.token + "&count=20&day=7&type=10&filterivrmsg=1";

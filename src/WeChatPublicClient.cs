@@ -230,6 +230,7 @@ namespace MP
                     Application.DoEvents();
 
                 string scriptResult = browser.Document.InvokeScript("getKey", new string[] { "search" }).ToString();
+                browser.Dispose();
 
                 // The same key, together with the computed sign, fetches the result list. There
                 // nickname and fakeid appear as unquoted script properties, which is why these
@@ -333,6 +334,7 @@ namespace MP
                         WebClient client = new WebClient();
                         //下载文件
                         client.DownloadFile(URL, dirPath);
+                        client.Dispose();
                         FileInfo file = new FileInfo(dirPath);
 
                         fileUpload.AddTextParameter("id", "WU_FILE_0");
