@@ -196,11 +196,11 @@ namespace MP
                 pageIndex = 1;
             int begin = (pageIndex - 1) * 5;
 
-            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", keyword, "&begin=", begin, "&count=5&token=", token });
+            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=", Utils.UrlEncode(keyword), "&begin=", begin, "&count=5&token=", token });
             // With type 1 the first request always asks for begin=0, only to read totalRecords,
             // which becomes the key for the two later requests.
             if (type == 1)
-                url = "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=" + keyword + "&begin=0&count=5";
+                url = "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=" + Utils.UrlEncode(keyword) + "&begin=0&count=5";
 
             html = hp.Run(url, "", null, "https://mp.weixin.qq.com/cgi-bin/home?t=home/index&lang=zh_CN", cookie).ToString();
 
@@ -516,19 +516,19 @@ namespace MP
                     string Author = dt.Rows[i]["Author"].ToString();
                     string Digest = dt.Rows[i]["Digest"].ToString();
 
-                    // Title and content are URL-encoded, while author and digest are sent
-                    // unchanged. The cover, source URL and comment options are always blank or 0.
+                    // Title, content, author and digest are URL-encoded. The cover, source URL
+                    // and comment options are always blank or 0.
                     list.Add(new KeyValuePair<string, string>(string.Format("title{0}", i), Utils.UrlEncode(Title)));
                     list.Add(new KeyValuePair<string, string>(string.Format("content{0}", i), Utils.UrlEncode(con)));
                     list.Add(new KeyValuePair<string, string>(string.Format("fileid{0}", i), ""));
                     list.Add(new KeyValuePair<string, string>(string.Format("sourceurl{0}", i), ""));
-                    list.Add(new KeyValuePair<string, string>(string.Format("author{0}", i), Author));
+                    list.Add(new KeyValuePair<string, string>(string.Format("author{0}", i), Utils.UrlEncode(Author)));
                     list.Add(new KeyValuePair<string, string>(string.Format("show_cover_pic{0}", i), "0"));
                     list.Add(new KeyValuePair<string, string>(string.Format("appmsg_cover_cdn_url_{0}", i), ""));
                     list.Add(new KeyValuePair<string, string>(string.Format("need_open_comment{0}", i), "0"));
                     list.Add(new KeyValuePair<string, string>(string.Format("only_fans_can_comment{0}", i), "0"));
                     list.Add(new KeyValuePair<string, string>(string.Format("AppMsgId{0}", i), ""));
-                    list.Add(new KeyValuePair<string, string>(string.Format("digest{0}", i), Digest));
+                    list.Add(new KeyValuePair<string, string>(string.Format("digest{0}", i), Utils.UrlEncode(Digest)));
                 }
 
                 string sub = "create";
@@ -689,7 +689,7 @@ namespace MP
             {
                 begin = (pageIndex - 1) * 20;
             }
-            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/message?t=message/list&keyword=", keyword, "&frommsgid=&newmessage=0&offset=",
+            string url = string.Concat(new object[] { "https://mp.weixin.qq.com/cgi-bin/message?t=message/list&keyword=", Utils.UrlEncode(keyword), "&frommsgid=&newmessage=0&offset=",
                 begin, "&count=20&day=", day, "&token=", token, "&lang=zh_CN" });
             string html = Utils.GetHtml(url, cookie, null);
 
@@ -782,7 +782,7 @@ namespace MP
                 list.Add(new KeyValuePair<string, string>("tofakeid", fakeid));
                 list.Add(new KeyValuePair<string, string>("imgcode", ""));
                 list.Add(new KeyValuePair<string, string>("type", "1"));
-                list.Add(new KeyValuePair<string, string>("content", con));
+                list.Add(new KeyValuePair<string, string>("content", Utils.UrlEncode(con)));
                 list.Add(new KeyValuePair<string, string>("quickreplyid", replyId));
 
                 hp.PostStringData = list;

@@ -47,6 +47,10 @@ namespace MP.Tests
                 Ui.Call(form, "btnPrev_Click", null, null);
                 Assert.Equal(found.Take(5).Select(a => a.NickName), Column(view, "NickName"));
                 Assert.False(Ui.Field<SimpleButton>(form, "btnPrev").Enabled);
+
+                Ui.Field<TextEdit>(form, "txtKeyword").Text = "C++";
+                Ui.Call(form, "btnSearch_Click", null, null);
+                Assert.Equal(new[] { "C++ 编程" }, Column(view, "NickName"));
                 form.Dispose();
             });
         }
@@ -95,6 +99,10 @@ namespace MP.Tests
                 var priced = expected(40, "价格");
                 Assert.Equal("第1页/共1页，共" + priced.Length + "条", label.Text);
                 Assert.Equal(priced.Select(m => m.Id.ToString()), Column(view, "MsgId"));
+
+                Ui.Field<TextEdit>(form, "txtKeyword").Text = "1+1";
+                Ui.Call(form, "btnLoad_Click", null, null);
+                Assert.Equal(expected(40, "1+1").Single().Id.ToString(), Column(view, "MsgId").Single());
                 form.Dispose();
             });
             Assert.Empty(Ui.Messages);
@@ -130,13 +138,13 @@ namespace MP.Tests
                 Assert.Equal("回复内容不能为空！", Ui.Messages.Last());
                 Assert.Equal(before, Platform.Server.Replies.Count);
 
-                text.Text = "谢谢关注，活动下周开始";
+                text.Text = "谢谢关注，Q&A 活动下周开始";
                 Ui.Call(form, "btnSend_Click", null, null);
                 Assert.Equal("回复完成：成功2条，共2条。", Ui.Messages.Last());
                 var replies = Platform.Server.Replies.Skip(before).ToList();
                 Assert.Equal(new[] { 0, 1 }.Select(i => view.GetRowCellValue(i, "FakeId") + "/" + view.GetRowCellValue(i, "MsgId")),
                     replies.Select(r => r.FakeId + "/" + r.QuickReplyId));
-                Assert.All(replies, r => Assert.Equal("谢谢关注，活动下周开始", r.Content));
+                Assert.All(replies, r => Assert.Equal("谢谢关注，Q&A 活动下周开始", r.Content));
                 form.Dispose();
             });
         }
@@ -157,9 +165,10 @@ namespace MP.Tests
         {
             Platform.Login();
             var table = DataTableHelper.CreateTable("wx.mp.group.sel.v1");
-            table.Rows.Add("新品发布会 预告", "<p>本周六下午两点，<b>新品</b>发布。</p>", "天枫", "摘要");
+            table.Rows.Add("新品发布会 预告", "<p>本周六下午两点，<b>新品</b>发布。</p>", "天枫", "摘要 A&B");
             Assert.Equal("创建成功", WeChatPublicClient.Post(table, ""));
             var article = Platform.Server.Articles.OrderBy(a => a.AppMsgId).Last();
+            Assert.Equal("摘要 A&B", article.Digest);
 
             string title, con;
             WeChatPublicClient.LoadCon(Platform.Server.ArticleUrl(article.AppMsgId), out title, out con);
