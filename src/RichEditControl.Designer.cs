@@ -3,7 +3,7 @@ namespace MP {
         /// <summary>
         /// Builds the editor in the panel, the bar manager with its four dock controls, the six bars with the
         /// items declared after each of them, and the bar controller that binds every item to the editor.
-        /// Wherever RichEditControl.2.cs has a helper for a call, the call goes through it.
+        /// Wherever RichEditControl.Helpers.cs has a helper for a call, the call goes through it.
         /// </summary>
         private void InitializeComponent() {
             DevExpress.XtraBars.LinkPersistInfo[] Links(params DevExpress.XtraBars.BarItem[] linked) =>

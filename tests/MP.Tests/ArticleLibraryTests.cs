@@ -1,4 +1,4 @@
-// Issue 5: the article library (PostForm's grid over the library file, EditForm), and creating,
+// The article library (PostForm's grid over the library file, EditForm), and creating,
 // previewing and mass-sending articles on the platform stand-in.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// Issue 3: the login dialog against the platform stand-in, and the member counts.
+// The login dialog against the platform stand-in, and the member counts.
 using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -1,4 +1,4 @@
-// Issue 4: the main window's own jobs: licence status, registration, skins, tabs and updates.
+// The main window's own jobs: licence status, registration, skins, tabs and updates.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 6: picture uploads (cover, editor, body picture as cover), the picture library and its pager.
+// Picture uploads (cover, editor, body picture as cover), the picture library and its pager.
 using System;
 using System.Diagnostics;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Issue 7: searching public accounts, the followers' messages and answering them, and loading an
+// Searching public accounts, the followers' messages and answering them, and loading an
 // article from its link, against the platform stand-in.
 using System;
 using System.Linq;
