@@ -192,7 +192,7 @@ namespace MP
             {
                 return;
             }
-            MessageDxUtil.ShowTips(StringTable.IdYxmFnJ9L(22366));
+            MessageDxUtil.ShowTips(StringTable.Get(22366));
             LoadData();
         }
         #region 按钮事件
@@ -328,7 +328,7 @@ namespace MP
         private void btnPost_Click(object sender, EventArgs e)
         {
             bool bFlag;
-            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.IdYxmFnJ9L(22436)) != DialogResult.Yes;
+            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22436)) != DialogResult.Yes;
             if (bFlag)
             {
                 return;
@@ -345,7 +345,7 @@ namespace MP
         private void btnPreview_Click(object sender, EventArgs e)
         {
             bool bFlag;
-            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.IdYxmFnJ9L(22456)) != DialogResult.Yes;
+            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22456)) != DialogResult.Yes;
             if (bFlag)
             {
                 return;
@@ -369,15 +369,15 @@ namespace MP
         private void btnSelectAll_Click(object sender, EventArgs e)
         {
             FormClass fc = new FormClass();
-            if (btnSelectAll.Text == StringTable.IdYxmFnJ9L(6202))
+            if (btnSelectAll.Text == StringTable.Get(6202))
             {
                 fc.SelCurRowCheckAllAndUnAll(gridView, 0);
-                btnSelectAll.Text = StringTable.IdYxmFnJ9L(6210);
+                btnSelectAll.Text = StringTable.Get(6210);
             }
             else
             {
                 fc.SelCurRowCheckAllAndUnAll(gridView, 1);
-                btnSelectAll.Text = StringTable.IdYxmFnJ9L(6202);
+                btnSelectAll.Text = StringTable.Get(6202);
             }
         }
 
@@ -425,14 +425,14 @@ namespace MP
         private void btnEdit_Click(object sender, EventArgs e)
         {
             EditForm fm = new EditForm();
-            fm.Url = StringTable.IdYxmFnJ9L(1628);
+            fm.Url = StringTable.Get(1628);
             bool blr;
             blr = fm.ShowDialog() != DialogResult.OK;
             if (blr)
             {
                 return;
             }
-            MessageDxUtil.ShowTips(StringTable.IdYxmFnJ9L(22366));
+            MessageDxUtil.ShowTips(StringTable.Get(22366));
             LoadData();
         }
 
@@ -493,78 +493,78 @@ namespace MP
             this.panelTop.Controls.Add(this.btnRefresh);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Location = new System.Drawing.Point(0, 0);
-            this.panelTop.Name = StringTable.IdYxmFnJ9L(982);
+            this.panelTop.Name = StringTable.Get(982);
             this.panelTop.Size = new System.Drawing.Size(732, 39);
             this.panelTop.TabIndex = 0;
             // 
             // btnSiteTest
             // 
-            this.btnSiteTest.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(22566))));
+            this.btnSiteTest.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(22566))));
             this.btnSiteTest.Location = new System.Drawing.Point(544, 5);
-            this.btnSiteTest.Name = StringTable.IdYxmFnJ9L(22612);
+            this.btnSiteTest.Name = StringTable.Get(22612);
             this.btnSiteTest.Size = new System.Drawing.Size(176, 29);
             this.btnSiteTest.TabIndex = 7;
-            this.btnSiteTest.Text = StringTable.IdYxmFnJ9L(22646);
+            this.btnSiteTest.Text = StringTable.Get(22646);
             this.btnSiteTest.Click += new System.EventHandler(this.btnSiteTest_Click);
             // 
             // btnClearLocal
             // 
-            this.btnClearLocal.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(22674))));
+            this.btnClearLocal.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(22674))));
             this.btnClearLocal.Location = new System.Drawing.Point(255, 5);
-            this.btnClearLocal.Name = StringTable.IdYxmFnJ9L(22708);
+            this.btnClearLocal.Name = StringTable.Get(22708);
             this.btnClearLocal.Size = new System.Drawing.Size(61, 29);
             this.btnClearLocal.TabIndex = 7;
-            this.btnClearLocal.Text = StringTable.IdYxmFnJ9L(22730);
+            this.btnClearLocal.Text = StringTable.Get(22730);
             this.btnClearLocal.Click += new System.EventHandler(this.btnClearLocal_Click);
             // 
             // btnEdit
             // 
-            this.btnEdit.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(22738))));
+            this.btnEdit.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(22738))));
             this.btnEdit.Location = new System.Drawing.Point(93, 5);
-            this.btnEdit.Name = StringTable.IdYxmFnJ9L(22766);
+            this.btnEdit.Name = StringTable.Get(22766);
             this.btnEdit.Size = new System.Drawing.Size(85, 29);
             this.btnEdit.TabIndex = 7;
-            this.btnEdit.Text = StringTable.IdYxmFnJ9L(22782);
+            this.btnEdit.Text = StringTable.Get(22782);
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
             // btnSelectAll
             // 
-            this.btnSelectAll.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(6462))));
+            this.btnSelectAll.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(6462))));
             this.btnSelectAll.Location = new System.Drawing.Point(183, 5);
-            this.btnSelectAll.Name = StringTable.IdYxmFnJ9L(6502);
+            this.btnSelectAll.Name = StringTable.Get(6502);
             this.btnSelectAll.Size = new System.Drawing.Size(67, 29);
             this.btnSelectAll.TabIndex = 7;
-            this.btnSelectAll.Text = StringTable.IdYxmFnJ9L(6202);
+            this.btnSelectAll.Text = StringTable.Get(6202);
             this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
             // 
             // btnPreview
             // 
-            this.btnPreview.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(22794))));
+            this.btnPreview.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(22794))));
             this.btnPreview.Location = new System.Drawing.Point(470, 5);
-            this.btnPreview.Name = StringTable.IdYxmFnJ9L(22830);
+            this.btnPreview.Name = StringTable.Get(22830);
             this.btnPreview.Size = new System.Drawing.Size(69, 29);
             this.btnPreview.TabIndex = 7;
-            this.btnPreview.Text = StringTable.IdYxmFnJ9L(22854);
+            this.btnPreview.Text = StringTable.Get(22854);
             this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
             // 
             // btnPost
             // 
-            this.btnPost.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(7064))));
+            this.btnPost.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(7064))));
             this.btnPost.Location = new System.Drawing.Point(321, 5);
-            this.btnPost.Name = StringTable.IdYxmFnJ9L(7094);
+            this.btnPost.Name = StringTable.Get(7094);
             this.btnPost.Size = new System.Drawing.Size(144, 29);
             this.btnPost.TabIndex = 7;
-            this.btnPost.Text = StringTable.IdYxmFnJ9L(22862);
+            this.btnPost.Text = StringTable.Get(22862);
             this.btnPost.Click += new System.EventHandler(this.btnPost_Click);
             // 
             // btnRefresh
             // 
-            this.btnRefresh.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.IdYxmFnJ9L(6610))));
+            this.btnRefresh.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.Get(6610))));
             this.btnRefresh.Location = new System.Drawing.Point(5, 5);
-            this.btnRefresh.Name = StringTable.IdYxmFnJ9L(6646);
+            this.btnRefresh.Name = StringTable.Get(6646);
             this.btnRefresh.Size = new System.Drawing.Size(83, 29);
             this.btnRefresh.TabIndex = 7;
-            this.btnRefresh.Text = StringTable.IdYxmFnJ9L(6670);
+            this.btnRefresh.Text = StringTable.Get(6670);
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // gridControl
@@ -572,7 +572,7 @@ namespace MP
             this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl.Location = new System.Drawing.Point(0, 39);
             this.gridControl.MainView = this.gridView;
-            this.gridControl.Name = StringTable.IdYxmFnJ9L(6682);
+            this.gridControl.Name = StringTable.Get(6682);
             this.gridControl.Size = new System.Drawing.Size(732, 491);
             this.gridControl.TabIndex = 7;
             this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -583,14 +583,14 @@ namespace MP
             // gridView
             // 
             this.gridView.GridControl = this.gridControl;
-            this.gridView.Name = StringTable.IdYxmFnJ9L(6710);
+            this.gridView.Name = StringTable.Get(6710);
             this.gridView.OptionsView.ShowGroupPanel = false;
             // 
             // panelBottom
             // 
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Location = new System.Drawing.Point(0, 499);
-            this.panelBottom.Name = StringTable.IdYxmFnJ9L(6056);
+            this.panelBottom.Name = StringTable.Get(6056);
             this.panelBottom.Size = new System.Drawing.Size(732, 31);
             this.panelBottom.TabIndex = 8;
             // 
@@ -599,31 +599,31 @@ namespace MP
             this.panelTips.Controls.Add(this.lblTips);
             this.panelTips.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelTips.Location = new System.Drawing.Point(0, 467);
-            this.panelTips.Name = StringTable.IdYxmFnJ9L(622);
+            this.panelTips.Name = StringTable.Get(622);
             this.panelTips.Size = new System.Drawing.Size(732, 32);
             this.panelTips.TabIndex = 9;
             // 
             // lblTips
             // 
-            this.lblTips.Appearance.Font = new System.Drawing.Font(StringTable.IdYxmFnJ9L(264), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTips.Appearance.Font = new System.Drawing.Font(StringTable.Get(264), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTips.Appearance.ForeColor = System.Drawing.Color.Red;
             this.lblTips.Location = new System.Drawing.Point(13, 6);
-            this.lblTips.Name = StringTable.IdYxmFnJ9L(574);
+            this.lblTips.Name = StringTable.Get(574);
             this.lblTips.Size = new System.Drawing.Size(325, 14);
             this.lblTips.TabIndex = 0;
-            this.lblTips.Text = StringTable.IdYxmFnJ9L(22884);
+            this.lblTips.Text = StringTable.Get(22884);
             // 
             // lblWaiting
             // 
             this.lblWaiting.Appearance.BackColor = System.Drawing.Color.Yellow;
-            this.lblWaiting.Appearance.Font = new System.Drawing.Font(StringTable.IdYxmFnJ9L(814), 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblWaiting.Appearance.Font = new System.Drawing.Font(StringTable.Get(814), 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lblWaiting.Appearance.ForeColor = System.Drawing.Color.Red;
             this.lblWaiting.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.lblWaiting.Location = new System.Drawing.Point(257, 199);
-            this.lblWaiting.Name = StringTable.IdYxmFnJ9L(826);
+            this.lblWaiting.Name = StringTable.Get(826);
             this.lblWaiting.Size = new System.Drawing.Size(182, 29);
             this.lblWaiting.TabIndex = 10;
-            this.lblWaiting.Text = StringTable.IdYxmFnJ9L(22938);
+            this.lblWaiting.Text = StringTable.Get(22938);
             // 
             // PostForm
             // 
@@ -635,10 +635,10 @@ namespace MP
             this.Controls.Add(this.panelBottom);
             this.Controls.Add(this.gridControl);
             this.Controls.Add(this.panelTop);
-            this.Name = StringTable.IdYxmFnJ9L(22960);
+            this.Name = StringTable.Get(22960);
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Text = StringTable.IdYxmFnJ9L(4580);
+            this.Text = StringTable.Get(4580);
             this.Load += new System.EventHandler(this.PostForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelTop)).EndInit();
             this.panelTop.ResumeLayout(false);

@@ -34,7 +34,7 @@ internal static class ApplicationStartup
 		Mutex mutex = new(true, Application.ProductName, out createdNew);
 		if(!createdNew)
 		{
-			MessageDxUtil.ShowError(StringTable.IdYxmFnJ9L(7390));
+			MessageDxUtil.ShowError(StringTable.Get(7390));
 			return;
 		}
 		Application.EnableVisualStyles();
@@ -49,7 +49,7 @@ internal static class ApplicationStartup
 			SkinManager.Default.RegisterAssembly(typeof(OfficeSkins).Assembly);
 			SkinManager.EnableFormSkins();
 		}
-		Thread.CurrentThread.CurrentUICulture = new CultureInfo(StringTable.IdYxmFnJ9L(7412));
+		Thread.CurrentThread.CurrentUICulture = new CultureInfo(StringTable.Get(7412));
 		Application.Run(new MainForm());
 		// Keeps the mutex reachable until the main window closes, so collection cannot release it
 		// early.
@@ -59,9 +59,9 @@ internal static class ApplicationStartup
 	static ApplicationStartup()
 	{
 		PreloadResources();
-		DefaultCaption = StringTable.IdYxmFnJ9L(7428);
+		DefaultCaption = StringTable.Get(7428);
 		// Concatenates with no separator, using the current directory at type initialization.
-		ConfigFilePath = JoinStrings(GetWorkingDirectory(), StringTable.IdYxmFnJ9L(7918));
+		ConfigFilePath = JoinStrings(GetWorkingDirectory(), StringTable.Get(7918));
 	}
 
 	internal static void PreloadResources()
