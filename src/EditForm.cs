@@ -17,7 +17,6 @@ using TianFeng.Common;
 using TianFeng.HtmlEditor;
 using DevExpress.XtraRichEdit.UI;
 using AppConfig;
-using Bootstrap;
 
 
 namespace MP
@@ -124,7 +123,7 @@ namespace MP
         /// </summary>
         void ThreadInsertImage(object obj)
         {
-            StateInitializer args = (StateInitializer)obj;
+            UploadPicArgs args = (UploadPicArgs)obj;
             TianFeng.Common.Utils.ActionCallback dl = delegate()
             {
                 try
@@ -132,7 +131,7 @@ namespace MP
                     lblProgress.Visible = true;
                     Application.DoEvents();
 
-                    string sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
+                    string sPicId = WeChatPublicClient.UploadPic(args.content, args.picIndex, args.isUploadLocal, "");
                     if (sPicId != "")
                     {
                         string picUrl = WeChatPublicClient.GetPicUrlById(sPicId);
@@ -157,11 +156,11 @@ namespace MP
             // warning is shown.
             if (WeChatPublicClient.token != "")
             {
-                StateInitializer args = new StateInitializer();
-                args.secondText = "";
-                args.counter = 1;
-                args.firstText = "";
-                args.flagA = true;
+                UploadPicArgs args = new UploadPicArgs();
+                args.content = "";
+                args.picIndex = 1;
+                args.localFilePath = "";
+                args.isUploadLocal = true;
                 new Thread(new ParameterizedThreadStart(ThreadInsertImage)).Start(args);
             }
             else
@@ -171,20 +170,20 @@ namespace MP
         }
 
         /// <summary>
-        /// Only a non-empty id changes the form. With flagA set, as the button handler always sets
-        /// it, the user gets a success tip and the body-picture checkbox is cleared. The id then
-        /// goes into the cover box, where SaveContent expects it. A failed upload is shown as a
-        /// warning and changes nothing.
+        /// Only a non-empty id changes the form. With isUploadLocal set, as the button handler
+        /// always sets it, the user gets a success tip and the body-picture checkbox is cleared. The
+        /// id then goes into the cover box, where SaveContent expects it. A failed upload is shown
+        /// as a warning and changes nothing.
         /// </summary>
         void ThreadUploadCover(object obj)
         {
-            StateInitializer args = (StateInitializer)obj;
+            UploadPicArgs args = (UploadPicArgs)obj;
             TianFeng.Common.Utils.ActionCallback dl = delegate()
             {
                 string sPicId;
                 try
                 {
-                    sPicId = WeChatPublicClient.UploadPic((string)args.secondText, args.counter, args.flagA, "");
+                    sPicId = WeChatPublicClient.UploadPic(args.content, args.picIndex, args.isUploadLocal, "");
                 }
                 catch (Exception iex)
                 {
@@ -194,7 +193,7 @@ namespace MP
                 if (sPicId == "")
                     return;
 
-                if (args.flagA)
+                if (args.isUploadLocal)
                 {
                     MP.Common.MessageDxUtil.ShowTips("封面图上传成功！");
                     chkUseRemotePic.Checked = false;
@@ -208,11 +207,11 @@ namespace MP
         {
             if (WeChatPublicClient.token != "")
             {
-                StateInitializer args = new StateInitializer();
-                args.secondText = "";
-                args.counter = 1;
-                args.firstText = "";
-                args.flagA = true;
+                UploadPicArgs args = new UploadPicArgs();
+                args.content = "";
+                args.picIndex = 1;
+                args.localFilePath = "";
+                args.isUploadLocal = true;
                 new Thread(new ParameterizedThreadStart(ThreadUploadCover)).Start(args);
             }
             else

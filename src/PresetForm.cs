@@ -12,7 +12,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using AppConfig;
-using Bootstrap;
 using MP.Common;
 using Resources;
 using TianFeng.Common;
@@ -115,7 +114,7 @@ namespace MP
         /// </summary>
         void UploadPicture(object state)
         {
-            StateInitializer obj1 = (StateInitializer)state;
+            UploadPicArgs args = (UploadPicArgs)state;
 
             TianFeng.Common.Utils.ActionCallback callback = new TianFeng.Common.Utils.ActionCallback(
                 delegate ()
@@ -127,7 +126,7 @@ namespace MP
                         // call.
                         Application.DoEvents();
 
-                        string mediaId = WeChatPublicClient.UploadPic((string)obj1.secondText, obj1.counter, obj1.flagA, "");
+                        string mediaId = WeChatPublicClient.UploadPic(args.content, args.picIndex, args.isUploadLocal, "");
 
                         // An empty media id means nothing is inserted, but the label is still hidden
                         // afterwards.
@@ -140,7 +139,7 @@ namespace MP
                             // The marker set by InsertImageIntoEditor1 selects the first editor; any
                             // other value, including the one set by InsertImageIntoEditor2, goes to
                             // the second editor.
-                            if ((string)obj1.thirdText == StringTable.Get(440))
+                            if (args.targetEditor == StringTable.Get(440))
                                 this.HtmlEditor1.InsertText(msg);
                             else
                                 this.HtmlEditor2.InsertText(msg);
@@ -168,16 +167,16 @@ namespace MP
                 return;
             }
 
-            // Only thirdText differs between the two handlers, and it decides in UploadPicture
+            // Only targetEditor differs between the two handlers, and it decides in UploadPicture
             // which editor receives the result.
-            StateInitializer obj1 = new StateInitializer();
-            obj1.thirdText = StringTable.Get(440);
-            obj1.secondText = "";
-            obj1.counter = 1;
-            obj1.firstText = "";
-            obj1.flagA = true;
+            UploadPicArgs args = new UploadPicArgs();
+            args.targetEditor = StringTable.Get(440);
+            args.content = "";
+            args.picIndex = 1;
+            args.localFilePath = "";
+            args.isUploadLocal = true;
 
-            new System.Threading.Thread(new ParameterizedThreadStart(this.UploadPicture)).Start(obj1);
+            new System.Threading.Thread(new ParameterizedThreadStart(this.UploadPicture)).Start(args);
         }
 
         void InsertImageIntoEditor2(object sender, EventArgs e)
@@ -188,14 +187,14 @@ namespace MP
                 return;
             }
 
-            StateInitializer obj1 = new StateInitializer();
-            obj1.thirdText = StringTable.Get(6870);
-            obj1.secondText = "";
-            obj1.counter = 1;
-            obj1.firstText = "";
-            obj1.flagA = true;
+            UploadPicArgs args = new UploadPicArgs();
+            args.targetEditor = StringTable.Get(6870);
+            args.content = "";
+            args.picIndex = 1;
+            args.localFilePath = "";
+            args.isUploadLocal = true;
 
-            new System.Threading.Thread(new ParameterizedThreadStart(this.UploadPicture)).Start(obj1);
+            new System.Threading.Thread(new ParameterizedThreadStart(this.UploadPicture)).Start(args);
         }
 
         void simpleButton3_Click(object sender, EventArgs e)
