@@ -48,7 +48,7 @@ namespace MP
         {
             txtTitle.Text = Title;
             htmlEdit.BodyHtml = Content;
-            txtPicUrl.Text = PicId;
+            txtPicId.Text = PicId;
             txtUrl.Text = SourceUrl;
             lblProgress.Visible = false;
 
@@ -79,14 +79,14 @@ namespace MP
         /// </summary>
         private void chkUseRemotePic_CheckedChanged(object sender, EventArgs e)
         {
-            string sPicId = txtPicUrl.Text.Trim();
+            string sPicId = txtPicId.Text.Trim();
             if (!TianFeng.Common.Utils.IsNumeric(sPicId))
                 return;
             if (!chkUseRemotePic.Checked)
                 return;
 
             MP.Common.MessageDxUtil.ShowWarning("封面图已处理，无需使用正文图片！");
-            txtPicUrl.Focus();
+            txtPicId.Focus();
             chkUseRemotePic.Checked = false;
         }
 
@@ -198,7 +198,7 @@ namespace MP
                     MP.Common.MessageDxUtil.ShowTips("封面图上传成功！");
                     chkUseRemotePic.Checked = false;
                 }
-                txtPicUrl.Text = sPicId;
+                txtPicId.Text = sPicId;
             };
             this.Invoke(dl);
         }
@@ -229,12 +229,12 @@ namespace MP
         {
             try
             {
-                string img = (string)SerializationHelper.LoadBinary(ApplicationStartup.ConfigFilePath);
-                string[] imgs = Regex.Split(img, "\r\n");
-                if (imgs.Length == 2)
+                string template = (string)SerializationHelper.LoadBinary(ApplicationStartup.ConfigFilePath);
+                string[] parts = Regex.Split(template, "\r\n");
+                if (parts.Length == 2)
                 {
-                    string header = imgs[0];
-                    string footer = imgs[1];
+                    string header = parts[0];
+                    string footer = parts[1];
                     // Each pattern removes every style or script block, from its opening tag to
                     // its own closing tag, across line breaks too.
                     header = Regex.Replace(header, "<style(.*?)style>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -292,7 +292,7 @@ namespace MP
                 string url = txtUrl.Text.Trim();
                 // Holds the cover picture id. It may be replaced below by the id of an uploaded
                 // body picture.
-                string description = txtPicUrl.Text.Trim();
+                string coverId = txtPicId.Text.Trim();
                 string picIndex = txtPicIndex.Text.Trim();
 
                 if (title == "")
@@ -314,10 +314,10 @@ namespace MP
                 // A numeric cover id wins. Without one, the checkbox must be ticked, and then
                 // txtPicIndex must be numeric. For example, index "1" passes the body HTML and 1
                 // to UploadPic. A non-numeric index is rejected before any upload.
-                if (!TianFeng.Common.Utils.IsNumeric(description) && !chkUseRemotePic.Checked)
+                if (!TianFeng.Common.Utils.IsNumeric(coverId) && !chkUseRemotePic.Checked)
                 {
                     MP.Common.MessageDxUtil.ShowWarning("请先进行文章封面图处理！");
-                    txtPicUrl.Focus();
+                    txtPicId.Focus();
                     return;
                 }
                 if (chkUseRemotePic.Checked && !TianFeng.Common.Utils.IsNumeric(picIndex))
@@ -326,18 +326,18 @@ namespace MP
                     txtPicIndex.Focus();
                     return;
                 }
-                if (!TianFeng.Common.Utils.IsNumeric(description) && chkUseRemotePic.Checked)
+                if (!TianFeng.Common.Utils.IsNumeric(coverId) && chkUseRemotePic.Checked)
                 {
                     try
                     {
-                        description = WeChatPublicClient.UploadPic(content, Utils.ObjToInt(picIndex, 0), false, "");
+                        coverId = WeChatPublicClient.UploadPic(content, Utils.ObjToInt(picIndex, 0), false, "");
                     }
                     catch (Exception iex)
                     {
                         MP.Common.MessageDxUtil.ShowWarning("微信服务器繁忙，请稍后再试，错误提示：" + iex.Message);
                         return;
                     }
-                    if (string.IsNullOrEmpty(description))
+                    if (string.IsNullOrEmpty(coverId))
                     {
                         MP.Common.MessageDxUtil.ShowWarning("图片上传失败！请稍后重试。");
                         btnUploadCover.Focus();
@@ -360,7 +360,7 @@ namespace MP
                 // the same title), so the title must not change between these calls.
                 xmlHelper2.InsertNode("element", "materialvideo", "url", title);
                 xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "content", content);
-                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "thumb", description);
+                xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "thumb", coverId);
                 xmlHelper2.InsertElement("/wechat/materialvideo[url=" + XPathLiteral(title) + "][last()]", "sourceurl", url);
                 xmlHelper2.Save();
 
@@ -405,7 +405,7 @@ namespace MP
             this.btnUploadCover = new DevExpress.XtraEditors.SimpleButton();
             this.txtPicIndex = new DevExpress.XtraEditors.TextEdit();
             this.chkUseRemotePic = new DevExpress.XtraEditors.CheckEdit();
-            this.txtPicUrl = new DevExpress.XtraEditors.TextEdit();
+            this.txtPicId = new DevExpress.XtraEditors.TextEdit();
             this.lblPicId = new DevExpress.XtraEditors.LabelControl();
             this.panelMain = new DevExpress.XtraEditors.PanelControl();
             this.btnLocalPic = new DevExpress.XtraEditors.SimpleButton();
@@ -425,7 +425,7 @@ namespace MP
             this.panelCover.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtPicIndex.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkUseRemotePic.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtPicUrl.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPicId.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelMain)).BeginInit();
             this.panelMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelTop)).BeginInit();
@@ -498,7 +498,7 @@ namespace MP
             this.panelCover.Controls.Add(this.btnUploadCover);
             this.panelCover.Controls.Add(this.txtPicIndex);
             this.panelCover.Controls.Add(this.chkUseRemotePic);
-            this.panelCover.Controls.Add(this.txtPicUrl);
+            this.panelCover.Controls.Add(this.txtPicId);
             this.panelCover.Controls.Add(this.lblPicId);
             this.panelCover.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCover.Location = new System.Drawing.Point(0, 412);
@@ -537,15 +537,15 @@ namespace MP
             this.chkUseRemotePic.TabIndex = 11;
             this.chkUseRemotePic.CheckedChanged += new System.EventHandler(this.chkUseRemotePic_CheckedChanged);
             // 
-            // txtPicUrl
+            // txtPicId
             // 
-            this.txtPicUrl.EditValue = "";
-            this.txtPicUrl.Location = new System.Drawing.Point(100, 6);
-            this.txtPicUrl.Name = "txtPicUrl";
-            this.txtPicUrl.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
-            this.txtPicUrl.Properties.Appearance.Options.UseFont = true;
-            this.txtPicUrl.Size = new System.Drawing.Size(170, 26);
-            this.txtPicUrl.TabIndex = 10;
+            this.txtPicId.EditValue = "";
+            this.txtPicId.Location = new System.Drawing.Point(100, 6);
+            this.txtPicId.Name = "txtPicId";
+            this.txtPicId.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.txtPicId.Properties.Appearance.Options.UseFont = true;
+            this.txtPicId.Size = new System.Drawing.Size(170, 26);
+            this.txtPicId.TabIndex = 10;
             // 
             // lblPicId
             // 
@@ -710,7 +710,7 @@ namespace MP
             this.panelCover.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtPicIndex.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkUseRemotePic.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtPicUrl.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtPicId.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelMain)).EndInit();
             this.panelMain.ResumeLayout(false);
             this.panelMain.PerformLayout();
@@ -731,10 +731,9 @@ namespace MP
         private DevExpress.XtraRichEdit.UI.DocumentViewsBar documentViewsBar1;
         private DevExpress.XtraEditors.PanelControl panelCover;
         /// <summary>
-        /// Despite its name, holds the numeric cover picture id that SaveContent checks with
-        /// IsNumeric.
+        /// Holds the numeric cover picture id that SaveContent checks with IsNumeric.
         /// </summary>
-        private DevExpress.XtraEditors.TextEdit txtPicUrl;
+        private DevExpress.XtraEditors.TextEdit txtPicId;
         private DevExpress.XtraEditors.LabelControl lblPicId;
         private DevExpress.XtraEditors.TextEdit txtPicIndex;
         private DevExpress.XtraEditors.CheckEdit chkUseRemotePic;

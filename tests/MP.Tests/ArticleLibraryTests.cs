@@ -113,7 +113,7 @@ namespace MP.Tests
             Ui.Field<TextEdit>(form, "txtTitle").Text = title;
             Ui.Field<HtmlEditor>(form, "htmlEdit").BodyHtml = body;
             Ui.Field<CheckEdit>(form, "chkUseRemotePic").Checked = false;
-            Ui.Field<TextEdit>(form, "txtPicUrl").Text = cover;
+            Ui.Field<TextEdit>(form, "txtPicId").Text = cover;
         }
 
         [Fact]

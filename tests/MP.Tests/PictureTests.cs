@@ -108,9 +108,9 @@ namespace MP.Tests
             {
                 var form = OpenEditor("");
                 Ui.Call(form, "btnUploadCover_Click", null, null);
-                Pump(() => Ui.Field<TextEdit>(form, "txtPicUrl").Text != "");
+                Pump(() => Ui.Field<TextEdit>(form, "txtPicId").Text != "");
 
-                Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicUrl").Text);
+                Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicId").Text);
                 Assert.False(Ui.Field<CheckEdit>(form, "chkUseRemotePic").Checked);
 
                 Offline(() =>
@@ -118,7 +118,7 @@ namespace MP.Tests
                     Ui.Call(form, "btnUploadCover_Click", null, null);
                     Pump(() => Ui.Messages.Count > 1);
                 });
-                Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicUrl").Text);
+                Assert.Equal(Newest.Id.ToString(), Ui.Field<TextEdit>(form, "txtPicId").Text);
                 form.Dispose();
             }, Choose(path));
             Assert.Equal("封面图上传成功！", Ui.Messages[0]);
