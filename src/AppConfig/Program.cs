@@ -74,8 +74,8 @@ internal static class ApplicationStartup
 		return Environment.CurrentDirectory;
 	}
 
-	internal static object JoinStrings(object e, object o)
+	internal static object JoinStrings(object left, object right)
 	{
-		return string.Concat((string)e, (string)o);
+		return string.Concat((string)left, (string)right);
 	}
 }
