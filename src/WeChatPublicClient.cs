@@ -429,12 +429,12 @@ namespace MP
         /// 获取图片列表
         /// </summary>
         /// <param name="currentPage"></param>
-        /// <param name="totalCout"></param>
+        /// <param name="totalCount"></param>
         /// <returns>key表示图片ID,value表示图片url</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<KeyValuePair<string, string>> GetPicList(int currentPage, out int totalCout)
+        public static List<KeyValuePair<string, string>> GetPicList(int currentPage, out int totalCount)
         {
-            totalCout = 0;
+            totalCount = 0;
 
             // Pages hold 5 images. Page 0 or less counts as page 1 and starts at begin 0; each
             // later page p starts at (p-1) times 5.
@@ -456,14 +456,14 @@ namespace MP
             string jsonStr = match.Value.ToString() + "}";
 
             JSONObject jsonObj = JSONConvert.DeserializeObject(jsonStr);
-            // Returns null when the extracted text does not parse, and totalCout stays 0.
+            // Returns null when the extracted text does not parse, and totalCount stays 0.
             if (jsonObj == null)
                 return null;
 
             JSONArray file_list = (JSONArray)jsonObj["file_list"];
 
             //获取图片的总数
-            totalCout =Utils.ObjToInt( ((JSONObject)jsonObj["page_info"])["cnt"],0);
+            totalCount =Utils.ObjToInt( ((JSONObject)jsonObj["page_info"])["cnt"],0);
 
             List<KeyValuePair<string, string>> list = new List<KeyValuePair<string, string>>();
             for (int i = 0; i < file_list.Count; i++)
@@ -675,11 +675,11 @@ namespace MP
         /// </summary>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DataTable GetInteractionUser(int day,string keyword, int currentPage, out int totalCout)
+        public static DataTable GetInteractionUser(int day,string keyword, int currentPage, out int totalCount)
         {
-            totalCout = 0;
+            totalCount = 0;
             // Reads follower messages in pages of 20, filtered by day and keyword. The first page
-            // starts at offset 0 and each later page p at (p-1) times 20; totalCout comes
+            // starts at offset 0 and each later page p at (p-1) times 20; totalCount comes
             // from total_count.
             int pageIndex = currentPage;
             if (pageIndex <= 0)
@@ -693,7 +693,7 @@ namespace MP
                 begin, "&count=20&day=", day, "&token=", token, "&lang=zh_CN" });
             string html = Utils.GetHtml(url, cookie, null);
 
-            totalCout = Utils.ObjToInt(Regex.Match(html, @"total_count\s*:\s*(\d+)").Groups[1], 0);
+            totalCount = Utils.ObjToInt(Regex.Match(html, @"total_count\s*:\s*(\d+)").Groups[1], 0);
 
             // The message data sits in script inside falseCallback. The object's text after
             // "return{" is captured, prefixed with "{" and parsed; if parsing fails, the text is
