@@ -103,7 +103,7 @@ namespace MP
 
             string html = hp.Run(loginUrl, "", null, "http://mp.weixin.qq.com", cookie);
 
-            JSONObject jsonObject = (JSONObject)JSONConvert.DeserializeObject(html);
+            JSONObject jsonObject = JSONConvert.DeserializeObject(html);
 
             if (jsonObject == null)
                 return result;
@@ -117,10 +117,10 @@ namespace MP
                 returnUrl = "http://mp.weixin.qq.com" + jsonObject["redirect_url"].ToString().Replace("\\", "");
 
                 //找到token
-                string[] ss = Regex.Split(returnUrl, "token=");
+                string[] parts = Regex.Split(returnUrl, "token=");
                 // Takes everything after the first "token=", which is "123" in that example; a URL
-                // without "token=" leaves ss with one element, and ss[1] throws.
-                token = ss[1];
+                // without "token=" leaves parts with one element, and parts[1] throws.
+                token = parts[1];
 
                 // The home page is fetched with the session cookies so ticket and user name can be
                 // scraped; if a pattern does not match, that field becomes an empty string rather
@@ -202,7 +202,7 @@ namespace MP
             if (type == 1)
                 url = "https://mp.weixin.qq.com/cgi-bin/searchbiz?action=search_biz&query=" + Utils.UrlEncode(keyword) + "&begin=0&count=5";
 
-            html = hp.Run(url, "", null, "https://mp.weixin.qq.com/cgi-bin/home?t=home/index&lang=zh_CN", cookie).ToString();
+            html = hp.Run(url, "", null, "https://mp.weixin.qq.com/cgi-bin/home?t=home/index&lang=zh_CN", cookie);
 
             MatchCollection nameMatches = null;
             MatchCollection idMatches = null;
@@ -305,9 +305,9 @@ namespace MP
                 // The upload URL carries userName as ticket_id plus ticket and token, so Login
                 // must have filled these. The method returns the reply's content value when
                 // base_resp.ret is "0", and an empty string otherwise.
-                string url2 = string.Concat(new string[] { "http://mp.weixin.qq.com/cgi-bin/filetransfer?action=upload_material&f=json&ticket_id=", userName, "&ticket=", ticket, "&token=", token, "&lang=zh_CN" });
+                string url = string.Concat(new string[] { "http://mp.weixin.qq.com/cgi-bin/filetransfer?action=upload_material&f=json&ticket_id=", userName, "&ticket=", ticket, "&token=", token, "&lang=zh_CN" });
 
-                HttpPostUpload fileUpload = new HttpPostUpload(url2);
+                HttpPostUpload fileUpload = new HttpPostUpload(url);
 
                 //从网络上获取资源。先下载到本地
                 if (!isUploadLocal)
@@ -321,19 +321,19 @@ namespace MP
                     if (match.Count <= 0)
                         throw new Exception("没有选择图片");
 
-                    string URL = match[Utils.ObjToInt(getPicIndex, 0) - 1].Groups[1].Value;
+                    string picUrl = match[getPicIndex - 1].Groups[1].Value;
                     // When the chosen attribute is empty, no file fields are added, but the
                     // request is still sent.
-                    if (URL != "")
+                    if (picUrl != "")
                     {
                         // The query string is dropped before downloading. The file is always
                         // written to temp.jpg in the working directory, replacing it on each call,
                         // and its full path is sent as the name with type image/jpeg.
-                        URL = Regex.Replace(URL, @"\?.*$", "");
+                        picUrl = Regex.Replace(picUrl, @"\?.*$", "");
                         string dirPath = Environment.CurrentDirectory + "\\temp.jpg";
                         WebClient client = new WebClient();
                         //下载文件
-                        client.DownloadFile(URL, dirPath);
+                        client.DownloadFile(picUrl, dirPath);
                         client.Dispose();
                         FileInfo file = new FileInfo(dirPath);
 
@@ -349,7 +349,7 @@ namespace MP
                 else
                 {
                     string filePath;
-                    string retStr = "";
+                    string fileName = "";
                     // With a path given, the name sent is the text after the last backslash.
                     // Otherwise a file dialog opens; cancelling returns an empty string without
                     // uploading, and a chosen file is sent under its full path.
@@ -357,7 +357,7 @@ namespace MP
                     {
                         filePath = localFilePath;
                         String[] pictureFile = filePath.Split(new Char[] { '\\' });
-                        retStr = pictureFile[pictureFile.Length - 1];
+                        fileName = pictureFile[pictureFile.Length - 1];
                     }
                     else
                     {
@@ -365,7 +365,7 @@ namespace MP
                         if (dialog.ShowDialog() != DialogResult.OK)
                             return "";
                         filePath = dialog.FileName;
-                        retStr = dialog.FileName;
+                        fileName = dialog.FileName;
                     }
 
                     FileInfo file = new FileInfo(filePath);
@@ -374,7 +374,7 @@ namespace MP
                     String[] extParts = filePath.Split(new Char[] { '.' });
 
                     fileUpload.AddTextParameter("id", "WU_FILE_0");
-                    fileUpload.AddTextParameter("name", retStr);
+                    fileUpload.AddTextParameter("name", fileName);
                     fileUpload.AddTextParameter("type", extParts[extParts.Length - 1]);
                     fileUpload.AddTextParameter("lastModifiedDate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     fileUpload.AddTextParameter("size", file.Length.ToString());
@@ -385,7 +385,7 @@ namespace MP
                 // The raw reply bytes are decoded as UTF-8 before JSON parsing; a reply that is
                 // not JSON leaves the result empty.
                 string retHtml = Encoding.UTF8.GetString(fileUpload.Send());
-                JSONObject jsonObj = (JSONObject)JSONConvert.DeserializeObject(retHtml);
+                JSONObject jsonObj = JSONConvert.DeserializeObject(retHtml);
 
                 if (jsonObj != null && ((JSONObject)jsonObj["base_resp"])["ret"].ToString() == "0")
                     result = jsonObj["content"].ToString();
@@ -407,17 +407,17 @@ namespace MP
         {
             // Lists up to 12 images from offset 0 and returns the cdn_url of the entry whose
             // file_id is picId, with its escape backslashes removed.
-            string url1 = string.Concat(new object[] { "http://mp.weixin.qq.com/cgi-bin/filepage?type=2&begin=0&count=12&token=", token, "&t=media/img_list&token=", token, "&action=list_img&lang=zh_CN&f=json&random=", Utils.GetTimeLikeJS(), "&ajax=1" });
+            string url = string.Concat(new object[] { "http://mp.weixin.qq.com/cgi-bin/filepage?type=2&begin=0&count=12&token=", token, "&t=media/img_list&token=", token, "&action=list_img&lang=zh_CN&f=json&random=", Utils.GetTimeLikeJS(), "&ajax=1" });
 
-            string retHtml = Utils.GetHtml(url1, cookie, null);
+            string retHtml = Utils.GetHtml(url, cookie, null);
 
             Match match = Regex.Match(retHtml, @"""file_list"":\[[\s\S]*?\]");
             // The matched "file_list":[...] fragment is wrapped in braces to make a standalone
             // JSON object. A list without picId makes fileList[index] throw.
-            string jsonStr = "{" + match.Value.ToString() + "}";
+            string jsonStr = "{" + match.Value + "}";
 
-            JSONObject ss = (JSONObject)JSONConvert.DeserializeObject(jsonStr);
-            JSONArray fileList = (JSONArray)ss["file_list"];
+            JSONObject jsonObj = JSONConvert.DeserializeObject(jsonStr);
+            JSONArray fileList = (JSONArray)jsonObj["file_list"];
             int index = 0;
             while (((JSONObject)fileList[index])["file_id"].ToString() != picId)
                 index++;
@@ -453,7 +453,7 @@ namespace MP
             string html = Utils.GetHtml(url, cookie, null);
             //获取json字符串
             Match match = Regex.Match(html, @"\{\""file_list[\s\S]+(?=\}\)\))");
-            string jsonStr = match.Value.ToString() + "}";
+            string jsonStr = match.Value + "}";
 
             JSONObject jsonObj = JSONConvert.DeserializeObject(jsonStr);
             // Returns null when the extracted text does not parse, and totalCount stays 0.
@@ -552,7 +552,7 @@ namespace MP
                 string url = string.Concat(new string[] { "http://mp.weixin.qq.com/cgi-bin/operate_appmsg?sub=", sub, "&t=ajax-response&token=", token, "&lang=zh_CN" });
                 string html = hp.Run(url, "", null, string.Concat(new object[] { "http://mp.weixin.qq.com/cgi-bin/appmsg?t=media/appmsg_edit&action=edit&type=10&isMul=", isMul, "&lang=zh_CN&token=", token }), cookie);
 
-                JSONObject jsonObject = (JSONObject)JSONConvert.DeserializeObject(html);
+                JSONObject jsonObject = JSONConvert.DeserializeObject(html);
 
                 if (jsonObject == null)
                     return result;
@@ -638,7 +638,7 @@ namespace MP
                 // The mass-send page loaded above is sent as the referer.
                 html = hp.Run(url, "", null, pageUrl, cookie);
 
-                JSONObject jsonObj = (JSONObject)JSONConvert.DeserializeObject(html);
+                JSONObject jsonObj = JSONConvert.DeserializeObject(html);
                 JSONObject baseResp = (JSONObject)jsonObj["base_resp"];
                 // ret "0" means success, err_msg "freq limit" means the send limit is reached, and
                 // err_msg "2" means administrator confirmation is needed; anything else returns
@@ -701,7 +701,7 @@ namespace MP
             Match match = Regex.Match(html, @"falseCallback\(function\(\){return\{(.*)}\);}catch");
             string s = "{" + match.Groups[1].Value;
 
-            JSONObject jsonObj = (JSONObject)JSONConvert.DeserializeObject(s);
+            JSONObject jsonObj = JSONConvert.DeserializeObject(s);
             if (jsonObj == null)
             {
                 MessageDxUtil.ShowTips("" + s);
@@ -791,14 +791,14 @@ namespace MP
 + token + "&lang=zh_CN";
 
                 // The single-message page is sent as the referer for this post.
-                string html1 = hp.Run(url, "", null, "https://mp.weixin.qq.com/cgi-bin/singlemsgpage?msgid=&source=&count=100&t=message/send&token=" + token + "&lang=zh_CN", cookie);
+                string html = hp.Run(url, "", null, "https://mp.weixin.qq.com/cgi-bin/singlemsgpage?msgid=&source=&count=100&t=message/send&token=" + token + "&lang=zh_CN", cookie);
 
-                JSONObject jsonObject1 = (JSONObject)JSONConvert.DeserializeObject(html1);
+                JSONObject jsonObject = JSONConvert.DeserializeObject(html);
 
-                if (jsonObject1 != null)
+                if (jsonObject != null)
                 {
-                    if (((JSONObject)jsonObject1["base_resp"])["ret"].ToString() != "0")
-                        result = "提交失败:" + html1;
+                    if (((JSONObject)jsonObject["base_resp"])["ret"].ToString() != "0")
+                        result = "提交失败:" + html;
                     else
                         result = "0";
                 }
