@@ -49,17 +49,17 @@ namespace MP
         {
             try
             {
-                string thml = HtmlEditor1.BodyHtml;
+                string header = HtmlEditor1.BodyHtml;
 
-                string thml2 = HtmlEditor2.BodyHtml;
+                string footer = HtmlEditor2.BodyHtml;
 
-                thml = Regex.Replace(thml, StringTable.Get(154), "", RegexOptions.IgnoreCase);
-                thml = Regex.Replace(thml, StringTable.Get(194), "", RegexOptions.IgnoreCase);
+                header = Regex.Replace(header, StringTable.Get(154), "", RegexOptions.IgnoreCase);
+                header = Regex.Replace(header, StringTable.Get(194), "", RegexOptions.IgnoreCase);
 
-                thml2 = Regex.Replace(thml2, StringTable.Get(154), "", RegexOptions.IgnoreCase);
-                thml2 = Regex.Replace(thml2, StringTable.Get(194), "", RegexOptions.IgnoreCase);
+                footer = Regex.Replace(footer, StringTable.Get(154), "", RegexOptions.IgnoreCase);
+                footer = Regex.Replace(footer, StringTable.Get(194), "", RegexOptions.IgnoreCase);
 
-                SerializationHelper.SaveBinary(ApplicationStartup.ConfigFilePath, thml + Environment.NewLine + StringTable.Get(6842) + Environment.NewLine + thml2);
+                SerializationHelper.SaveBinary(ApplicationStartup.ConfigFilePath, header + Environment.NewLine + StringTable.Get(6842) + Environment.NewLine + footer);
 
                 this.DialogResult = DialogResult.OK;
             }
@@ -83,17 +83,17 @@ namespace MP
                 // editors untouched.
                 if (parts.Length == 2)
                 {
-                    string thml = parts[0];
-                    string thml2 = parts[1];
+                    string header = parts[0];
+                    string footer = parts[1];
 
-                    thml = Regex.Replace(thml, StringTable.Get(154), "", RegexOptions.IgnoreCase);
-                    thml = Regex.Replace(thml, StringTable.Get(194), "", RegexOptions.IgnoreCase);
+                    header = Regex.Replace(header, StringTable.Get(154), "", RegexOptions.IgnoreCase);
+                    header = Regex.Replace(header, StringTable.Get(194), "", RegexOptions.IgnoreCase);
 
-                    thml2 = Regex.Replace(thml2, StringTable.Get(154), "", RegexOptions.IgnoreCase);
-                    thml2 = Regex.Replace(thml2, StringTable.Get(194), "", RegexOptions.IgnoreCase);
+                    footer = Regex.Replace(footer, StringTable.Get(154), "", RegexOptions.IgnoreCase);
+                    footer = Regex.Replace(footer, StringTable.Get(194), "", RegexOptions.IgnoreCase);
 
-                    this.HtmlEditor1.BodyHtml = thml;
-                    this.HtmlEditor2.BodyHtml = thml2;
+                    this.HtmlEditor1.BodyHtml = header;
+                    this.HtmlEditor2.BodyHtml = footer;
                 }
             }
             catch (Exception)
@@ -132,7 +132,7 @@ namespace MP
                         // afterwards.
                         if (mediaId != "")
                         {
-                            string url = (string)WeChatPublicClient.GetPicUrlById(mediaId);
+                            string url = WeChatPublicClient.GetPicUrlById(mediaId);
 
                             string msg = StringTable.Get(29800) + url + StringTable.Get(29824);
 
