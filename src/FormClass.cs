@@ -25,9 +25,9 @@ namespace MP
         /// <param name="XGridView">XGridView</param>
         /// <param name="e">MouseEventArgs</param>
         /// <param name="nType">0=单选，其它=多选</param>
-        /// <param name="strFileName">选择列的字段名</param>
+        /// <param name="strFieldName">选择列的字段名</param>
         /// <returns>当前行</returns>
-        public int XGridViewMouseDown(GridView XGridView, MouseEventArgs e, int nType, string strFileName = "选择")
+        public int XGridViewMouseDown(GridView XGridView, MouseEventArgs e, int nType, string strFieldName = "选择")
         {
             var CurRow = -1;
             GridHitInfo gInfo = XGridView.CalcHitInfo(e.Location);
@@ -39,7 +39,7 @@ namespace MP
             // toggle; elsewhere -1 is returned.
             if (CurRow >= 0 && e.Button == MouseButtons.Left)
             {
-                SetCurRowCheck(XGridView, CurRow, nType, strFileName);
+                SetCurRowCheck(XGridView, CurRow, nType, strFieldName);
             }
             return CurRow;
         }
@@ -50,23 +50,22 @@ namespace MP
         /// <param name="XGridView">XGridView</param>
         /// <param name="nCurRow">当前行</param>
         /// <param name="nType">0=单选，其它=多选</param>
-        /// <param name="strFileName">选择列的字段名</param>
-        public void SetCurRowCheck(GridView XGridView, int nCurRow, int nType, string strFileName = "选择")
+        /// <param name="strFieldName">选择列的字段名</param>
+        public void SetCurRowCheck(GridView XGridView, int nCurRow, int nType, string strFieldName = "选择")
         {
-            var GridView = XGridView;
             // Single-choice example: with row 1 checked and a click on row 2, row 1 becomes false
             // and row 2 becomes true. Multiple-choice mode leaves the other rows untouched.
-            for (var arrIndex = 0; arrIndex <= GridView.RowCount - 1; arrIndex++)
+            for (var arrIndex = 0; arrIndex <= XGridView.RowCount - 1; arrIndex++)
             {
                 if (arrIndex == nCurRow)
                 {
                     // A null cell converts to false, so an unset row becomes checked.
-                    var boolIsChecked = Convert.ToBoolean(GridView.GetRowCellValue(arrIndex, strFileName));
-                    GridView.SetRowCellValue(arrIndex, strFileName, !boolIsChecked);
+                    var boolIsChecked = Convert.ToBoolean(XGridView.GetRowCellValue(arrIndex, strFieldName));
+                    XGridView.SetRowCellValue(arrIndex, strFieldName, !boolIsChecked);
                 }
                 else if (nType == 0)
                 {
-                    GridView.SetRowCellValue(arrIndex, strFileName, false);
+                    XGridView.SetRowCellValue(arrIndex, strFieldName, false);
                 }
             }
         }
@@ -78,17 +77,16 @@ namespace MP
         /// <param name="nType">0=全选，其它=全非</param>
         public void SelCurRowCheckAllAndUnAll(GridView XGridView, int nType)
         {
-            var GridView = XGridView;
-            for (var arrIndex = 0; arrIndex <= GridView.RowCount - 1; arrIndex++)
+            for (var arrIndex = 0; arrIndex <= XGridView.RowCount - 1; arrIndex++)
             {
                 if (nType == 0)
                 {
                     // Writes the tick column named Select, the one the grids' tables carry.
-                    GridView.SetRowCellValue(arrIndex, "Select", true);
+                    XGridView.SetRowCellValue(arrIndex, "Select", true);
                 }
                 else
                 {
-                    GridView.SetRowCellValue(arrIndex, "Select", false);
+                    XGridView.SetRowCellValue(arrIndex, "Select", false);
                 }
             }
         }
