@@ -131,13 +131,13 @@ namespace MP
             }
         }
         /// <summary>
-        /// Passes each mouse press to FormClass.XGridViewMouseDown with column index 1 and the
-        /// "Select" field name; the returned row index is not used here.
+        /// Passes each mouse press to FormClass.XGridViewMouseDown in multiple-choice mode (1) with
+        /// the "Select" field name; the returned row index is not used here.
         /// </summary>
         private void gridControl_MouseDown(object sender, MouseEventArgs e)
         {
             FormClass fc = new FormClass();
-            int rIndex = fc.XGridViewMouseDown(gridView, e, 1, "Select");
+            fc.XGridViewMouseDown(gridView, e, 1, "Select");
         }
         //双击打开
         private void gridControl_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -237,18 +237,18 @@ namespace MP
                             string Id = "";
                             string url = "";
                             string picid = "";
-                            string suurl = "";
+                            string sourceUrl = "";
                             try
                             {
                                 Id = gridView.GetRowCellValue(i, "Id").ToString();
                                 url = gridView.GetRowCellValue(i, "Url").ToString();
                                 picid = gridView.GetRowCellValue(i, "PicId").ToString();
-                                suurl = gridView.GetRowCellValue(i, "SourceUrl").ToString();
+                                sourceUrl = gridView.GetRowCellValue(i, "SourceUrl").ToString();
                             }
                             catch
                             { 
                             }
-                            dtSel.Rows.Add(Id, url, picid, suurl);
+                            dtSel.Rows.Add(Id, url, picid, sourceUrl);
                         }
                     }
                     if (postCount < 1)
@@ -327,15 +327,13 @@ namespace MP
         /// </summary>
         private void btnPost_Click(object sender, EventArgs e)
         {
-            bool bFlag;
-            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22436)) != DialogResult.Yes;
-            if (bFlag)
+            if (MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22436)) != DialogResult.Yes)
             {
                 return;
             }
 
-            Thread TH = new Thread(new ParameterizedThreadStart(RunPost));
-            TH.Start("");
+            Thread thread = new Thread(new ParameterizedThreadStart(RunPost));
+            thread.Start("");
         }
 
         /// <summary>
@@ -344,21 +342,18 @@ namespace MP
         /// </summary>
         private void btnPreview_Click(object sender, EventArgs e)
         {
-            bool bFlag;
-            bFlag = MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22456)) != DialogResult.Yes;
-            if (bFlag)
+            if (MessageDxUtil.ShowYesNoAndWarning(StringTable.Get(22456)) != DialogResult.Yes)
             {
                 return;
             }
 
             PreviewForm pForm = new PreviewForm();
-            bFlag = pForm.ShowDialog() != DialogResult.OK;
-            if (bFlag)
+            if (pForm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            Thread TH = new Thread(new ParameterizedThreadStart(RunPost));
-            TH.Start(pForm.User);
+            Thread thread = new Thread(new ParameterizedThreadStart(RunPost));
+            thread.Start(pForm.User);
         }
 
         /// <summary>
@@ -388,9 +383,7 @@ namespace MP
         /// </summary>
         private void btnClearLocal_Click(object sender, EventArgs e)
         {
-            bool bFlag;
-            bFlag = MessageDxUtil.ShowYesNoAndTips("确实要清除选择的素材吗？") != DialogResult.Yes;
-            if (bFlag)
+            if (MessageDxUtil.ShowYesNoAndTips("确实要清除选择的素材吗？") != DialogResult.Yes)
             {
                 return;
             }
@@ -413,7 +406,7 @@ namespace MP
                     xh.Delete("//materialvideo[url=" + EditForm.XPathLiteral(id) + "]", "");
                     xh.Save();
                 }
-                catch (Exception ew) { MessageDxUtil.ShowWarning(ew.Message + ew.StackTrace); }
+                catch (Exception ex) { MessageDxUtil.ShowWarning(ex.Message + ex.StackTrace); }
             }
 
             // Reloads after the loop so the grid drops the deleted rows.
@@ -426,9 +419,7 @@ namespace MP
         {
             EditForm fm = new EditForm();
             fm.Url = StringTable.Get(1628);
-            bool blr;
-            blr = fm.ShowDialog() != DialogResult.OK;
-            if (blr)
+            if (fm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -441,11 +432,10 @@ namespace MP
         /// </summary>
         private void btnSiteTest_Click(object sender, EventArgs e)
         {
-            bool bFlag = MessageDxUtil.ShowYesNoAndWarning("确实要进行站点配置测试吗？") == DialogResult.Yes;
-            if (bFlag)
+            if (MessageDxUtil.ShowYesNoAndWarning("确实要进行站点配置测试吗？") == DialogResult.Yes)
             {
-                Thread TH = new Thread(new ParameterizedThreadStart(RunPost));
-                TH.Start("这只是个测试！");
+                Thread thread = new Thread(new ParameterizedThreadStart(RunPost));
+                thread.Start("这只是个测试！");
             }
         }
         #endregion
