@@ -17,7 +17,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Net;
 using System.IO;
-using System.Runtime.CompilerServices;
 using MP.Common;
 
 namespace MP
@@ -61,7 +60,6 @@ namespace MP
         /// Starts all shared state as empty strings or null, so URLs built before a successful
         /// login contain empty values rather than failing on null.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static WeChatPublicClient()
         {
             cookie = new CookieContainer();
@@ -80,7 +78,6 @@ namespace MP
         /// string when the reply is not JSON. On success it also fills returnUrl, token, ticket and
         /// userName.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Login(string user, string pwd, string code)
         {
             string result = "";
@@ -141,7 +138,6 @@ namespace MP
         /// <summary>
         /// 获取验证码
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetVeryCode()
         {
             // Fetching the image through the shared cookie container ties the captcha to the
@@ -155,7 +151,6 @@ namespace MP
         /// 获取会员数量
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetMemberNum()
         {
             string html;
@@ -184,7 +179,6 @@ namespace MP
         /// 搜索公众账号
         /// </summary>
         /// <param name="keyword">关键字</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable Search(string keyword, int type, int currentPage)
         {
             string html;
@@ -267,7 +261,6 @@ namespace MP
        /// <param name="url"></param>
        /// <param name="title"></param>
        /// <param name="con"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadCon(string url, out string title, out string con)
         {
             string html;
@@ -296,7 +289,6 @@ namespace MP
         /// <param name="isUploadLocal">是否上传本地文件</param>
         /// <param name="localFilePath">本地路径</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string UploadPic(string con, int getPicIndex=1, bool isUploadLocal = false, string localFilePath = "")
         {
             string result = "";
@@ -402,7 +394,6 @@ namespace MP
         /// </summary>
         /// <param name="picId"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPicUrlById(string picId)
         {
             // Lists up to 12 images from offset 0 and returns the cdn_url of the entry whose
@@ -431,7 +422,6 @@ namespace MP
         /// <param name="currentPage"></param>
         /// <param name="totalCount"></param>
         /// <returns>key表示图片ID,value表示图片url</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<KeyValuePair<string, string>> GetPicList(int currentPage, out int totalCount)
         {
             totalCount = 0;
@@ -484,7 +474,6 @@ namespace MP
         /// 发布图文
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Post(DataTable dt, string previewUser="")
         {
             string result = "";
@@ -591,7 +580,6 @@ namespace MP
         /// </summary>
         /// <param name="appMsgId"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string SendAppMessage(string appMsgId)
         {
             string result = "";
@@ -674,7 +662,6 @@ namespace MP
         /// 获取互动信息
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetInteractionUser(int day,string keyword, int currentPage, out int totalCount)
         {
             totalCount = 0;
@@ -736,7 +723,6 @@ namespace MP
             return dataTable;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ConvertIntDateTime(string timeStamp)
         {
             // Starts from 1970-01-01 UTC; the sum is converted to local time at its own date, so
@@ -758,7 +744,6 @@ namespace MP
         /// <param name="replyId"></param>
         /// <param name="con"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string PostMsg(string fakeid,string replyId,string con)
         {
             string result = "";

@@ -5,7 +5,6 @@
  */
 using System;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace TianFeng.Common
@@ -20,7 +19,6 @@ namespace TianFeng.Common
         /// <summary>
         /// 检查 url 提供的最新版本，已是最新则提示，有新版本则询问是否下载并打开下载地址
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OpenUpdateForm(string url)
         {
             Version current = typeof(UpdateHelper).Assembly.GetName().Version;
