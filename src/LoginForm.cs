@@ -1,5 +1,5 @@
 /*
- * Logs in to the public platform. The captcha picture comes from WeChatPublicClient.GetVeryCode
+ * Logs in to the public platform. The captcha picture comes from WeChatPublicClient.GetVerifyCode
  * and a click on it fetches a new one. Empty fields are refused; Login's "0" closes the dialog
  * with OK, any other answer is shown with its code and the captcha is renewed.
  */
@@ -40,8 +40,8 @@ namespace MP
         {
             try
             {
-                WeChatPublicClient.GetVeryCode();
-                picCode.Image = WeChatPublicClient.veryCode;
+                WeChatPublicClient.GetVerifyCode();
+                picCode.Image = WeChatPublicClient.verifyCode;
             }
             catch (Exception ex)
             {

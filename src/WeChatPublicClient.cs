@@ -2,7 +2,7 @@
  * Automates a session on the WeChat public platform web console: it sends the same HTTP requests
  * the console pages send and reads the replies with regular expressions and a JSON parser. All
  * members are static and share one cookie container, one HttpHelper, and the token, ticket and
- * user name that Login scrapes. GetVeryCode and then Login must succeed before any other call
+ * user name that Login scrapes. GetVerifyCode and then Login must succeed before any other call
  * works. Later calls put the token into URLs or post bodies, and Post passes a newly created
  * message id to SendAppMessage when mass sending. Results go back to the forms as status strings,
  * DataTables or key/value lists.
@@ -28,7 +28,7 @@ namespace MP
     {
         /// <summary>
         /// Holds the session cookies for every request that passes it. Because the field is static,
-        /// one login serves the whole process, and the captcha from GetVeryCode belongs to the same
+        /// one login serves the whole process, and the captcha from GetVerifyCode belongs to the same
         /// session that Login posts into.
         /// </summary>
         static CookieContainer cookie;
@@ -52,7 +52,7 @@ namespace MP
         //登录成功后跳转的地址
         public static string returnUrl;
         //验证码
-        public static System.Drawing.Image veryCode;
+        public static System.Drawing.Image verifyCode;
 
         public static string xmlPath;
 
@@ -68,7 +68,7 @@ namespace MP
             ticket = "";
             userName = "";
             returnUrl = "";
-            veryCode = null;
+            verifyCode = null;
             xmlPath = Path.Combine(Environment.CurrentDirectory, "wechat.xml");
         }
 
@@ -138,12 +138,12 @@ namespace MP
         /// <summary>
         /// 获取验证码
         /// </summary>
-        public static void GetVeryCode()
+        public static void GetVerifyCode()
         {
             // Fetching the image through the shared cookie container ties the captcha to the
-            // session Login posts with, so call this first and show veryCode to the user before
+            // session Login posts with, so call this first and show verifyCode to the user before
             // calling Login.
-            veryCode = Utils.GetImage("https://mp.weixin.qq.com/cgi-bin/verifycode?username=test", cookie);
+            verifyCode = Utils.GetImage("https://mp.weixin.qq.com/cgi-bin/verifycode?username=test", cookie);
         }
 
 

@@ -40,7 +40,7 @@ namespace MP.Tests
         public void WrongPasswordGetsThePlatformsCode()
         {
             var server = Platform.Server;
-            WeChatPublicClient.GetVeryCode();
+            WeChatPublicClient.GetVerifyCode();
             Assert.Equal("-23", WeChatPublicClient.Login(server.UserName, "wrong", server.LastCaptcha));
         }
 

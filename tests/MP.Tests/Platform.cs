@@ -24,7 +24,7 @@ namespace MP.Tests
         /// <summary>Logs the program's client in with the stand-in's account, as the login dialog does.</summary>
         public static void Login()
         {
-            WeChatPublicClient.GetVeryCode();
+            WeChatPublicClient.GetVerifyCode();
             string ret = WeChatPublicClient.Login(Server.UserName, Server.Password, Server.LastCaptcha);
             if (ret != "0")
                 throw new InvalidOperationException("login refused: " + ret);
