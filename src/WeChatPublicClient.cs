@@ -164,13 +164,7 @@ namespace MP
             MatchCollection match = Regex.Matches(html, @"totalCount:(\d*),");
             if (match.Count == 3)
             {
-                string[] result = new string[5];
-                result[0] = "total";
-                result[1] = match[1].Groups[1].Value;
-                result[2] = "nums";
-                result[3] = match[2].Groups[1].Value;
-                result[4] = "吃瓜";
-                memberNum = string.Concat(result);
+                memberNum = "total" + match[1].Groups[1].Value + "nums" + match[2].Groups[1].Value + "吃瓜";
             }
             return memberNum;
         }
@@ -463,8 +457,7 @@ namespace MP
                 // URL; each pair's key is file_id.
                 string picUrl = ((JSONObject)file_list[i])["cdn_url"].ToString().Replace("\\", "");
 
-                KeyValuePair<string, string> keyValue = new KeyValuePair<string, string>(picId, picUrl);
-                list.Add(keyValue);
+                list.Add(new KeyValuePair<string, string>(picId, picUrl));
             }
             return list;
         }
